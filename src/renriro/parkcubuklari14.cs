@@ -1,0 +1,19 @@
+using UnityEngine; 
+using System; 
+ 
+[Serializable] 
+public class parkcubuklari14 : MonoBehaviour  
+{ 
+	private harekettir3 script;
+	public GameObject araba;
+	void Start () { 
+	script=(harekettir3)araba.GetComponent("harekettir3");
+	}
+	void OnTriggerEnter() { 
+		script.p2onay();  
+	} 
+ 
+	void OnTriggerExit() { 
+		script.p2iptal(); 
+ 	} 
+} 

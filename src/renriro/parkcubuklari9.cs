@@ -1,0 +1,19 @@
+using UnityEngine; 
+using System; 
+ 
+[Serializable] 
+public class parkcubuklari9 : MonoBehaviour  
+{ 
+	private harekettir2 script;
+	public GameObject araba;
+	void Start () { 
+	script=(harekettir2)araba.GetComponent("harekettir2");
+	}
+	void OnTriggerEnter() { 
+		script.p1onay();  
+	} 
+ 
+	void OnTriggerExit() { 
+		script.p1iptal(); 
+ 	} 
+} 
