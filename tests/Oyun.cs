@@ -48,5 +48,7 @@ class Oyun
 
     // Parks the active car of a level: both bars entered, then the count-up of the result screen.
     public static readonly string[] Park = { "enter p1", "enter p2", "wait 8" };
+    public static string[] Parklar(int kac) => Enumerable.Repeat(Park.Append(Next), kac).SelectMany(k => k).ToArray();
+
     public const string Next = "click 272 280", Restart = "click 368 280", Home = "click 464 280";
 }
