@@ -16,7 +16,7 @@ static class Sahneler
     {
         { "hareketx6", new[] { 1, 2 } }, { "hareket", new[] { 4, 3 } }, { "hareketotobus", new[] { 6, 5 } },
         { "harekettir", new[] { 8, 7 } }, { "harekettir2", new[] { 9, 10 } }, { "hareketotobus1", new[] { 11, 12 } },
-        { "harekettir3", new[] { 13, 14 } }, { "hareketclio", new int[0] },
+        { "harekettir3", new[] { 13, 14 } }, { "hareketclio", new[] { 15, 16 } },
     };
 
     // The trucks: the cab's name, the trailer's name and the trailer's script.

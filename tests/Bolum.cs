@@ -66,6 +66,16 @@ public class Bolum
         Assert.Equal(640, oyun.Kayit("altin"));
     }
 
+    [Fact]
+    public void ClioParksWithItsBarsAndSavesProgress()
+    {
+        var oyun = new Oyun();
+        string cikti = oyun.Calistir("1 hareketclio", "wait 2.1", "enter p1", "enter p2", "click 300 110");
+        Assert.Contains("Label 0 24 800 60 \"COMPLETED IN 2 SECONDS\"", cikti);
+        Assert.Contains("LoadLevel 2\nLevel 2: hareketclio", cikti);
+        Assert.Equal(2, oyun.Kayit("kacacik"));
+    }
+
     [Theory]
     [InlineData(Oyun.Next, "LoadLevel 2")]
     [InlineData(Oyun.Restart, "LoadLevel 1")]
