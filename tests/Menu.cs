@@ -117,4 +117,42 @@ public class Menu
         Assert.Equal(new[] { "False", "False", "True" }, new[] { "k2", "k3", "k4" }.Select(k => Oyun.Deger(cikti, k, "active")));
         Assert.Contains("Label 50 0 60 40 \"1320\"", cikti);
     }
+
+    // The rate reward counts in the balance that an unlock saves from: the saved coins stay those shown.
+    [Fact]
+    public void RateRewardCountsInTheUnlockBalance()
+    {
+        var oyun = new Oyun();
+        oyun.Calistir("1", Oyun.Parklar(7));
+        string cikti = oyun.Calistir("Menu", Ve(Dokun("ratekazanc", "oyun2"), "show oyun2kilit"));
+        Assert.Equal("False", Oyun.Deger(cikti, "oyun2kilit", "active"));
+        Assert.Contains("Label 50 0 240 160 \"620\"", cikti);
+        Assert.Equal(620, oyun.Kayit("altin"));
+    }
+
+    // After a group's tenth level its progress value is 11: all ten levels show open.
+    [Fact]
+    public void FinishedGroupShowsAllTenLevelsOpen()
+    {
+        var oyun = new Oyun();
+        oyun.Calistir("1", Oyun.Parklar(10));
+        Assert.Equal(11, oyun.Kayit("kacacik"));
+        string cikti = oyun.Calistir("Menu", Ve(Dokun("oyun1"), "show k2 k3 k4 k5 k6 k7 k8 k9 k10", Dokun("10")));
+        Assert.DoesNotContain("exception", cikti);
+        Assert.All(Enumerable.Range(2, 9), k => Assert.Equal("False", Oyun.Deger(cikti, "k" + k, "active")));
+        Assert.Contains("LoadLevel 10", cikti);
+    }
+
+    [Fact]
+    public void LockDisplayWithProgressInTwoGroups()
+    {
+        var oyun = new Oyun();
+        oyun.Calistir("1", Oyun.Park);
+        oyun.Calistir("11", Oyun.Park);
+        string cikti = oyun.Calistir("Menu", "wait 0.02", "show k2 k3");
+        Assert.DoesNotContain("exception", cikti);
+        Assert.Equal("False", Oyun.Deger(cikti, "k2", "active"));
+        Assert.Equal("True", Oyun.Deger(cikti, "k3", "active"));
+        Assert.Contains("Label 50 0 60 40 \"1320\"", cikti);
+    }
 }

@@ -23,7 +23,7 @@ if(PlayerPrefs.HasKey("kacacik")==true)
 {
 kacacik=PlayerPrefs.GetInt("kacacik");
 PlayerPrefs.Flush();
-for(var i=2; i<=kacacik; i++)
+for(var i=2; i<=Math.Min(kacacik,10); i++)
 {
 GameObject.Find(("k")+i).active=false;
 }
@@ -31,32 +31,20 @@ GameObject.Find(("k")+i).active=false;
 }
 if(PlayerPrefs.HasKey("kacacik2")==true)
 {
-kacacik=PlayerPrefs.GetInt("kacacik2");
+kacacik2=PlayerPrefs.GetInt("kacacik2");
 PlayerPrefs.Flush();
-for(var k=2; k<=kacacik; k++)
-{
-GameObject.Find(("k")+k).active=false;
-}
 
 }
 if(PlayerPrefs.HasKey("kacacik3")==true)
 {
-kacacik=PlayerPrefs.GetInt("kacacik3");
+kacacik3=PlayerPrefs.GetInt("kacacik3");
 PlayerPrefs.Flush();
-for(var j=2; j<=kacacik; j++)
-{
-GameObject.Find(("k")+j).active=false;
-}
 
 }
 if(PlayerPrefs.HasKey("kacacik4")==true)
 {
-kacacik=PlayerPrefs.GetInt("kacacik4");
+kacacik4=PlayerPrefs.GetInt("kacacik4");
 PlayerPrefs.Flush();
-for(var k2=2; k2<=kacacik; k2++)
-{
-GameObject.Find(("k")+k2).active=false;
-}
 
 }
 

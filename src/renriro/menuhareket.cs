@@ -236,7 +236,7 @@ if(hit.collider.gameObject.name=="oyun1")
 { 
 	
 oyunkacta=1;
-for (var l=2; l<=kacacik; l++) 
+for (var l=2; l<=Math.Min(kacacik,10); l++) 
 { 
 kilitler[l-1].active=false; 
 } 
@@ -245,7 +245,7 @@ kilitler[l-1].active=false;
 if(hit.collider.gameObject.name=="oyun2")
 {
 oyunkacta=2;
-for (var l2=2; l2<=kacacik2; l2++) 
+for (var l2=2; l2<=Math.Min(kacacik2,10); l2++) 
 { 
 kilitler[l2-1].active=false; 
 } 
@@ -253,7 +253,7 @@ kilitler[l2-1].active=false;
 if(hit.collider.gameObject.name=="oyun3")
 {
 oyunkacta=3;
-for (var l3=2; l3<=kacacik3; l3++) 
+for (var l3=2; l3<=Math.Min(kacacik3,10); l3++) 
 { 
 kilitler[l3-1].active=false; 
 } 
@@ -261,7 +261,7 @@ kilitler[l3-1].active=false;
 if(hit.collider.gameObject.name=="oyun4")
 {
 oyunkacta=4;
-for (var l4=2; l4<=kacacik4; l4++) 
+for (var l4=2; l4<=Math.Min(kacacik4,10); l4++) 
 { 
 kilitler[l4-1].active=false; 
 } 
@@ -269,7 +269,7 @@ kilitler[l4-1].active=false;
 if(hit.collider.gameObject.name=="oyun5")
 {
 oyunkacta=5;
-for (var l5=2; l5<=kacacik5; l5++) 
+for (var l5=2; l5<=Math.Min(kacacik5,10); l5++) 
 { 
 kilitler[l5-1].active=false; 
 } 
@@ -277,7 +277,7 @@ kilitler[l5-1].active=false;
 if(hit.collider.gameObject.name=="oyun6")
 {
 oyunkacta=6;
-for (var l6=2; l6<=kacacik6; l6++) 
+for (var l6=2; l6<=Math.Min(kacacik6,10); l6++) 
 { 
 kilitler[l6-1].active=false; 
 } 
@@ -358,6 +358,7 @@ else if(hit.collider.gameObject.name=="ratekazanc")
      Vector3 olcek=guialtin.transform.localScale;
      olcek.z=olcek.z+1000;
      guialtin.transform.localScale=olcek;   
+     kacaltin+=1000;
       Application.OpenURL("market://details?id=com.example.asphaltparking");
       
    rateObj.renderer.material=materialtamam;
