@@ -46,7 +46,7 @@ namespace UnityEngine
     }
 
     public enum KeyCode { None, Escape }
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+    public enum TouchPhase { Began, Moved, Stationary, Ended }
     public enum ScaleMode { StretchToFill }
 
     public struct Touch

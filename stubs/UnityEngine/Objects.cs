@@ -77,10 +77,7 @@ namespace UnityEngine
         public Transform transform => gameObject.transform;
         public Rigidbody rigidbody => gameObject.rigidbody;
         public AudioSource audio => gameObject.audio;
-        public Renderer renderer => gameObject.renderer;
-        public GUIText guiText => gameObject.guiText;
         public Light light => gameObject.light;
-        public Component GetComponent(Type type) => gameObject.GetComponent(type);
         public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
 
         internal virtual Component CloneTo(GameObject clone)
@@ -156,7 +153,7 @@ namespace UnityEngine
             set => localRotation = parent == null ? value : Quaternion.Inverse(parent.rotation) * value;
         }
 
-        public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value.x, value.y, value.z); }
+        public Vector3 eulerAngles => rotation.eulerAngles;
         public Vector3 localEulerAngles { get => localRotation.eulerAngles; set => localRotation = Quaternion.Euler(value.x, value.y, value.z); }
         public Vector3 up => rotation * Vector3.up;
         public Vector3 forward => rotation * Vector3.forward;
