@@ -122,6 +122,7 @@ public class harekettir : MonoBehaviour
 		public WheelCollider FrontRightWheel;
 
 		private bool direksiyondami = false;
+		private int gazparmak, frenparmak, direksiyonparmak;
 
 		private double direksiyonaci = 0.0;
 
@@ -268,15 +269,18 @@ public class harekettir : MonoBehaviour
 																		ilkdokunmax = touch.position.x;
 																		ilkdokunmay = touch.position.y;
 																		direksiyondami = true;
+																		direksiyonparmak = touch.fingerId;
 																		deger = direksiyonaci;
 																}
 																if (touch.position.x < Screen.width * 34 / 42 && touch.position.x > Screen.width * 27 / 42 && touch.position.y < Screen.height / 4) {
 																		frendugme = true;
+																		frenparmak = touch.fingerId;
 																		solstop.GetComponent (typeof(Light)).light.intensity = 5;
 																		sagstop.GetComponent (typeof(Light)).light.intensity = 5;
 																}
 																if (touch.position.x > Screen.width * 6 / 7 && touch.position.x < Screen.width && touch.position.y < Screen.height / 4) {
 																		hizdugme = true;
+																		gazparmak = touch.fingerId;
 																}
 																if (!(touch.position.x > Screen.width * 6 / 7 && touch.position.x < Screen.width && touch.position.y > Screen.height / 2 && touch.position.y < Screen.height * 3 / 4) && !(touch.position.x > 0 && touch.position.y < Screen.height / 2 && touch.position.x < Screen.height / 2 && touch.position.y > 0) && !(touch.position.x < Screen.width * 34 / 42 && touch.position.x > Screen.width * 27 / 42 && touch.position.y < Screen.height / 4) && !(touch.position.x > Screen.width * 6 / 7 && touch.position.x < Screen.width && touch.position.y < Screen.height / 4)) {
 																		kamerailkdokunmami = true;
@@ -393,20 +397,20 @@ public class harekettir : MonoBehaviour
 																		ilkkezd = false;
 																}
 														}
-														if (touch.phase == TouchPhase.Ended) {
-																if (touch.position.x < Screen.width * 34 / 42 && touch.position.x > Screen.width * 27 / 42 && touch.position.y < Screen.height / 4) {
+														if (touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled) {
+																if (touch.fingerId == frenparmak) {
 																		frendugme = false;
 																		FrontRightWheel.brakeTorque = 0;
 																		solstop.GetComponent (typeof(Light)).light.intensity = 1;
 																		sagstop.GetComponent (typeof(Light)).light.intensity = 1;
 																		FrontLeftWheel.brakeTorque = 0;
 																}
-																if (touch.position.x > Screen.width * 6 / 7 && touch.position.x < Screen.width && touch.position.y < Screen.height / 4) {
+																if (touch.fingerId == gazparmak) {
 																		hizdugme = false;
 																		FrontLeftWheel.motorTorque = 0;
 																		FrontRightWheel.motorTorque = 0;
 																}
-																if (touch.position.x > 0 && touch.position.y < Screen.height / 2 && touch.position.x < Screen.height / 2 && touch.position.y > 0) {
+																if (touch.fingerId == direksiyonparmak) {
 																		direksiyondami = false;
 																}					
 														}	
@@ -530,6 +534,7 @@ public class harekettir : MonoBehaviour
 										Application.LoadLevel ("Menu");
 								}
 						} else if (pausemi == true) {
+								Time.timeScale = 0;
 				
 								GUI.Box (new Rect ((int)(width - 320) / 2, (int)(height - 320) / 2, 320, 320), string.Empty);
 								GUI.Label (new Rect ((int)(width - 320) / 2 + 80, (int)(height - 320) / 2 + 60, (int)width / 2, (int)height / 8), "PAUSE");

@@ -73,6 +73,7 @@ public class hareketx6 : MonoBehaviour
     // Gaz Fren
     private bool frendugme = false;
     private bool hizdugme = false;
+    private int gazparmak, frenparmak, direksiyonparmak;
 
     //Hiz
     private double hiz =0;
@@ -225,16 +226,21 @@ public class hareketx6 : MonoBehaviour
                                 ilkdokunmax = touch.position.x;
                                 ilkdokunmay = touch.position.y;
                                 direksiyondami = true;
+                                direksiyonparmak = touch.fingerId;
                                 deger = direksiyonaci;
                             }
                             if ((touch.position.x < Screen.width * 34 / 42) && (touch.position.x > Screen.width * 27 / 42) && (touch.position.y < Screen.height / 4))
                             {
                                 this.frendugme = true;
+                                frenparmak = touch.fingerId;
                                 (solstop.GetComponent(typeof(Light)) as Light).light.intensity = 5;
                                 (sagstop.GetComponent(typeof(Light)) as Light).light.intensity = 5;
                             }
                             if (touch.position.x > Screen.width * 6 / 7 && touch.position.x < Screen.width && touch.position.y < Screen.height / 4)
+                            {
                                 this.hizdugme = true;
+                                gazparmak = touch.fingerId;
+                            }
                             if (!((touch.position.x > Screen.width * 6 / 7 && touch.position.x < Screen.width && touch.position.y > Screen.height / 2 && touch.position.y < Screen.height * 3 / 4) || (touch.position.x > 0 && touch.position.y < Screen.height / 2 && touch.position.x < Screen.height / 2 && touch.position.y > 0) || ((touch.position.x < Screen.width * 34 / 42) && (touch.position.x > Screen.width * 27 / 42) && (touch.position.y < Screen.height / 4)) || (touch.position.x > Screen.width * 6 / 7 && touch.position.x < Screen.width && touch.position.y < Screen.height / 4)))
                             {
                                 kamerailkdokunmami = true;
@@ -343,9 +349,9 @@ public class hareketx6 : MonoBehaviour
                                 ilkkeza = ilkkezb = ilkkezc = ilkkezd = false;
                         }
 
-                if (touch.phase == TouchPhase.Ended)
+                if (touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled)
                         {
-                            if (touch.position.x < Screen.width * 34 / 42 && touch.position.x > Screen.width * 27 / 42 && touch.position.y < Screen.height / 4)
+                            if (touch.fingerId == frenparmak)
                             {
                                 this.frendugme = false;
                                 this.FrontRightWheel.brakeTorque = 0;
@@ -353,13 +359,13 @@ public class hareketx6 : MonoBehaviour
                                 (sagstop.GetComponent(typeof(Light)) as Light).light.intensity = 1;
                                 this.FrontLeftWheel.brakeTorque = 0;
                             }
-                            if (touch.position.x > Screen.width * 6 / 7 && touch.position.x < Screen.width && touch.position.y < Screen.height / 4)
+                            if (touch.fingerId == gazparmak)
                             {
                                 this.hizdugme = false;
                                 this.FrontLeftWheel.motorTorque = 0;
                                 this.FrontRightWheel.motorTorque = 0;
                             }
-                            if (touch.position.x > 0 && touch.position.y < Screen.height / 2 && touch.position.x < Screen.height / 2 && touch.position.y > 0)
+                            if (touch.fingerId == direksiyonparmak)
                                 this.direksiyondami = false;
                         } 
                     }
@@ -505,6 +511,7 @@ public class hareketx6 : MonoBehaviour
             }
             else if (pausemi == true)
             {
+                Time.timeScale = 0;
                 GUI.Box(new Rect((w - 320) / 2, (h - 320) / 2, 320, 320), string.Empty);
                 GUI.Label(new Rect((w - 320) / 2 + 80, (h - 320) / 2 + 60, w / 2, h / 8), "PAUSE");
                 if (GUI.Button(new Rect((w - 320) / 2 + 32, (h - 320) / 2 + 200, 64, 64), playicon))

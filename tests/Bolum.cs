@@ -127,14 +127,24 @@ public class Bolum
         Assert.Equal(1, oyun.Kayit("reklam"));
     }
 
-    [Fact]
-    public void EscapePausesWithPlayRestartAndHome()
+    // Escape pauses every vehicle but the clio (which has a pause button): the clock stops until play goes on.
+    [Theory]
+    [InlineData("hareket")]
+    [InlineData("hareketx6")]
+    [InlineData("harekettir")]
+    [InlineData("harekettir2")]
+    [InlineData("harekettir3")]
+    [InlineData("hareketotobus")]
+    [InlineData("hareketotobus1")]
+    public void EscapePausesWithPlayRestartAndHome(string arac)
     {
-        string cikti = new Oyun().Calistir("1 hareketx6", "key Escape", "wait 0.02", "click 300 300", "wait 0.02");
+        string cikti = new Oyun().Calistir("1 " + arac, "key Escape", "wait 3", "show sure", "click 300 300", "wait 2.1", "show sure");
         string[] kareler = cikti.Split("Label 320 140 400 60 \"PAUSE\"");
         Assert.Equal(4, kareler.Length);
         Assert.Contains("Button 272 280 64 64 playicon\nButton 368 280 64 64 restarticon\nButton 464 280 64 64 homeicon", kareler[1]);
         Assert.Contains("Button 685 360 114 120 gazTexture", kareler[3]);
+        Assert.Equal(60, Oyun.Sayi(cikti, "sure", "GUIText", 0));
+        Assert.Equal(58, Oyun.Sayi(cikti, "sure", "GUIText", 1));
     }
 
     [Fact]

@@ -20,7 +20,10 @@ public class Surus
             "touch began 580 50", "wait 0.02", "show solstop FrontLeftWheel", "touch ended 580 50", "show solstop FrontLeftWheel",
             "touch began 750 300", "touch began 750 50", "wait 0.02", "show FrontLeftWheel", "touch ended 750 50",
             "touch began 60 150", "touch moved 60 150", "touch moved 80 150", "wait 0.02", "show FrontLeftWheel",
-            "touch ended 80 150", "wait 1", "show FrontLeftWheel", "touch began 400 300", "touch moved 480 300", "show kamerakuresi");
+            "touch ended 80 150", "wait 1", "show FrontLeftWheel", "touch began 400 300", "touch moved 480 300", "show kamerakuresi",
+            "touch ended 480 300", "touch began 750 50", "touch canceled 750 50", "wait 0.02", "show FrontLeftWheel",
+            "touch began 580 50", "touch ended 580 300", "wait 0.02", "show solstop FrontLeftWheel",
+            "touch began 60 150", "touch moved 60 150", "touch moved 80 150", "touch ended 400 300", "wait 1", "show FrontLeftWheel");
         float gaz = Oyun.Sayi(cikti, "FrontLeftWheel", "motorTorque", 0);
         Assert.Equal(57.5f, Math.Abs(gaz));
         Assert.NotEqual(0, Oyun.Sayi(cikti, "FrontLeftWheel", "rpm", 0));
@@ -34,6 +37,11 @@ public class Surus
         Assert.True(Oyun.Sayi(cikti, "FrontLeftWheel", "steerAngle", 4) > 1);
         Assert.True(Oyun.Sayi(cikti, "FrontLeftWheel", "steerAngle", 5) < 0.5f);
         Assert.Equal(40, Oyun.Sayilar(cikti, "kamerakuresi", "eulerAngles")[1]);
+        // A touch that is cancelled, or lifted off its button, lets the gas, the brake and the wheel go all the same.
+        Assert.Equal(0, Oyun.Sayi(cikti, "FrontLeftWheel", "motorTorque", 6));
+        Assert.Equal(0, Oyun.Sayi(cikti, "FrontLeftWheel", "brakeTorque", 7));
+        Assert.Equal(sonenIsik, Oyun.Sayi(cikti, "solstop", "intensity", 2));
+        Assert.True(Oyun.Sayi(cikti, "FrontLeftWheel", "steerAngle", 8) < 0.5f);
     }
 
     // The steering wheel's four quadrants: a move to the right turns it clockwise in the upper half, back in the lower.

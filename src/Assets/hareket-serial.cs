@@ -49,6 +49,7 @@ public class hareket : UnityEngine.MonoBehaviour {
 	private bool hizdugme = false;
 	private double hiz = 0;
 	private bool direksiyondami = false;
+	private int gazparmak, frenparmak, direksiyonparmak;
 	private double direksiyonaci = 0;
 	private double deger = 0;
 	private bool kaza = false;
@@ -186,6 +187,7 @@ public class hareket : UnityEngine.MonoBehaviour {
 												ilkdokunmax = System.Convert.ToDouble(parmak.position.x);
 												ilkdokunmay = System.Convert.ToDouble(parmak.position.y);
 												direksiyondami = true;
+												direksiyonparmak = parmak.fingerId;
 												deger = direksiyonaci;
 											}
 										}
@@ -198,6 +200,7 @@ public class hareket : UnityEngine.MonoBehaviour {
 										if (parmak.position.y >= (UnityEngine.Screen.height / 4)) {
 										} else {
 											frendugme = true;
+											frenparmak = parmak.fingerId;
 											((UnityEngine.Light) solstop.GetComponent(typeof(UnityEngine.Light))).light.intensity = (float) 5;
 											((UnityEngine.Light) sagstop.GetComponent(typeof(UnityEngine.Light))).light.intensity = (float) 5;
 										}
@@ -210,6 +213,7 @@ public class hareket : UnityEngine.MonoBehaviour {
 										if (parmak.position.y >= (UnityEngine.Screen.height / 4)) {
 										} else {
 											hizdugme = true;
+											gazparmak = parmak.fingerId;
 										}
 									}
 								}
@@ -372,45 +376,24 @@ public class hareket : UnityEngine.MonoBehaviour {
 								ilkkezc = false;
 								ilkkezd = false;
 							}
-							if (parmak.phase == UnityEngine.TouchPhase.Ended) {
-								if (parmak.position.x >= ((UnityEngine.Screen.width * 34) / 42)) {
+							if (parmak.phase == UnityEngine.TouchPhase.Ended || parmak.phase == UnityEngine.TouchPhase.Canceled) {
+								if (parmak.fingerId != frenparmak) {
 								} else {
-									if (parmak.position.x <= ((UnityEngine.Screen.width * 27) / 42)) {
-									} else {
-										if (parmak.position.y >= (UnityEngine.Screen.height / 4)) {
-										} else {
-											frendugme = false;
-											FrontRightWheel.brakeTorque = (float) 0;
-											((UnityEngine.Light) solstop.GetComponent(typeof(UnityEngine.Light))).light.intensity = (float) 1;
-											((UnityEngine.Light) sagstop.GetComponent(typeof(UnityEngine.Light))).light.intensity = (float) 1;
-											FrontLeftWheel.brakeTorque = (float) 0;
-										}
-									}
+									frendugme = false;
+									FrontRightWheel.brakeTorque = (float) 0;
+									((UnityEngine.Light) solstop.GetComponent(typeof(UnityEngine.Light))).light.intensity = (float) 1;
+									((UnityEngine.Light) sagstop.GetComponent(typeof(UnityEngine.Light))).light.intensity = (float) 1;
+									FrontLeftWheel.brakeTorque = (float) 0;
 								}
-								if (parmak.position.x <= ((UnityEngine.Screen.width * 6) / 7)) {
+								if (parmak.fingerId != gazparmak) {
 								} else {
-									if (parmak.position.x >= UnityEngine.Screen.width) {
-									} else {
-										if (parmak.position.y >= (UnityEngine.Screen.height / 4)) {
-										} else {
-											hizdugme = false;
-											FrontLeftWheel.motorTorque = (float) 0;
-											FrontRightWheel.motorTorque = (float) 0;
-										}
-									}
+									hizdugme = false;
+									FrontLeftWheel.motorTorque = (float) 0;
+									FrontRightWheel.motorTorque = (float) 0;
 								}
-								if (parmak.position.x <= (float) 0) {
+								if (parmak.fingerId != direksiyonparmak) {
 								} else {
-									if (parmak.position.y >= (UnityEngine.Screen.height / 2)) {
-									} else {
-										if (parmak.position.x >= (UnityEngine.Screen.height / 2)) {
-										} else {
-											if (parmak.position.y <= (float) 0) {
-											} else {
-												direksiyondami = false;
-											}
-										}
-									}
+									direksiyondami = false;
 								}
 							}
 						}
@@ -523,6 +506,7 @@ public class hareket : UnityEngine.MonoBehaviour {
 					}
 				} else {
 					if (pausemi) {
+						UnityEngine.Time.timeScale = 0;
 						reklamgoster();
 						UnityEngine.GUI.Box(new UnityEngine.Rect((float) ((genislik - 320) / 2), (float) ((yukseklik - 320) / 2), (float) 320, (float) 320), string.Empty);
 						UnityEngine.GUI.Label(new UnityEngine.Rect((float) ((((genislik - 320) / 2) + 80)), (float) ((((yukseklik - 320) / 2) + 60)), (float) (genislik / 2), (float) (yukseklik / 8)), "PAUSE");

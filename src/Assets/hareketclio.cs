@@ -39,6 +39,7 @@ public class hareketclio : MonoBehaviour
 	private bool hizdugme = false;
 	private double hiz = 0.0;
 	private bool direksiyondami = false;
+	private int gazparmak, frenparmak, direksiyonparmak;
 	private double direksiyonaci = 0.0;
 	private double deger = 0.0;
 	private bool kaza = false;
@@ -167,17 +168,20 @@ public class hareketclio : MonoBehaviour
 									ilkdokunmax = touch.position.x;
 									ilkdokunmay = touch.position.y;
 									direksiyondami = true;
+									direksiyonparmak = touch.fingerId;
 									deger = direksiyonaci;
 								}
 								if (touch.position.x < Screen.width * 34/42 && touch.position.x > Screen.width * 27/42 && touch.position.y < Screen.height / 4)
 								{
 									frendugme = true;
+									frenparmak = touch.fingerId;
 									solstop.GetComponent(typeof(Light)).light.intensity = 5;
 									sagstop.GetComponent(typeof(Light)).light.intensity = 5;
 								}
 								if (touch.position.x > Screen.width * 6/7 && touch.position.x < (Screen.width) && touch.position.y < Screen.height / 4)
 								{
 									hizdugme = true;
+									gazparmak = touch.fingerId;
 								}
 								if (touch.position.x <= Screen.width * 6/7 || touch.position.x >= Screen.width || touch.position.y <= Screen.height / 2 || touch.position.y >= Screen.height * 3/4)
 								{
@@ -342,9 +346,9 @@ public class hareketclio : MonoBehaviour
 									ilkkezd = false;
 								}
 							}
-							if (touch.phase == TouchPhase.Ended)
+							if (touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled)
 							{
-								if (touch.position.x < Screen.width * 34/42 && touch.position.x > Screen.width * 27/42 && touch.position.y < Screen.height / 4)
+								if (touch.fingerId == frenparmak)
 								{
 									frendugme = false;
 									FrontRightWheel.brakeTorque = 0;
@@ -352,13 +356,13 @@ public class hareketclio : MonoBehaviour
 									sagstop.GetComponent(typeof(Light)).light.intensity = 0;
 									FrontLeftWheel.brakeTorque = 0;
 								}
-								if (touch.position.x > Screen.width * 6/7 && touch.position.x < (Screen.width) && touch.position.y < Screen.height / 4)
+								if (touch.fingerId == gazparmak)
 								{
 									hizdugme = false;
 									FrontLeftWheel.motorTorque = 0;
 									FrontRightWheel.motorTorque = 0;
 								}
-								if (touch.position.x > 0 && touch.position.y < Screen.height / 2 && touch.position.x < Screen.height / 2 && touch.position.y > 0)
+								if (touch.fingerId == direksiyonparmak)
 								{
 									direksiyondami = false;
 								}

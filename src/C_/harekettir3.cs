@@ -38,6 +38,7 @@ public class harekettir3 : MonoBehaviour {
 	bool hizdugme = false;
 	double hiz=0;
 	bool direksiyondami = false;
+	int gazparmak, frenparmak, direksiyonparmak;
 	double direksiyonaci=0;
 	double deger;
 	
@@ -210,6 +211,7 @@ public class harekettir3 : MonoBehaviour {
 												ilkdokunmax = touch.position.x;
 												ilkdokunmay = touch.position.y;
 												direksiyondami = true;
+												direksiyonparmak = touch.fingerId;
 												deger = direksiyonaci;
 											}
 										}
@@ -220,6 +222,7 @@ public class harekettir3 : MonoBehaviour {
 									if (touch.position.x>Screen.width*27/42) {
 										if (touch.position.y<Screen.height/4) {
 											frendugme = true;
+											frenparmak = touch.fingerId;
 											((Light)solstop.GetComponent (typeof(Light))).light.intensity = 5 ;
 											((Light)sagstop.GetComponent (typeof(Light))).light.intensity = 5 ;
 										}
@@ -230,6 +233,7 @@ public class harekettir3 : MonoBehaviour {
 									if (touch.position.x<Screen.width ) {
 										if (touch.position.y<Screen.height/4) {
 											hizdugme = true;
+											gazparmak = touch.fingerId;
 										}
 									}
 								}
@@ -373,41 +377,27 @@ public class harekettir3 : MonoBehaviour {
 							}
 							
 							
-							if (touch.phase==TouchPhase.Ended) {
+							if (touch.phase==TouchPhase.Ended || touch.phase==TouchPhase.Canceled) {
 								
 								
 								//				fren
-								if (touch.position.x <Screen.width*34/42) {
-									if (touch.position.x>Screen.width*27/42) {
-										if (touch.position.y<Screen.height/4) {
-											frendugme = false;
-											FrontRightWheel.brakeTorque = 0 ;
-											((Light)solstop.GetComponent (typeof(Light))).light.intensity = 1 ;
-											((Light)sagstop.GetComponent (typeof(Light))).light.intensity = 1 ;
-											
-											FrontLeftWheel.brakeTorque = 0 ;
-										}
-									}
+								if (touch.fingerId == frenparmak) {
+									frendugme = false;
+									FrontRightWheel.brakeTorque = 0 ;
+									((Light)solstop.GetComponent (typeof(Light))).light.intensity = 1 ;
+									((Light)sagstop.GetComponent (typeof(Light))).light.intensity = 1 ;
+									
+									FrontLeftWheel.brakeTorque = 0 ;
 								}
 								//				hiz d
-								if (touch.position.x >Screen.width*6/7) {
-									if (touch.position.x<Screen.width ) {
-										if (touch.position.y<Screen.height/4) {
-											hizdugme = false;
-											FrontLeftWheel.motorTorque = 0 ;
-											FrontRightWheel.motorTorque = 0 ;
-										}
-									}
+								if (touch.fingerId == gazparmak) {
+									hizdugme = false;
+									FrontLeftWheel.motorTorque = 0 ;
+									FrontRightWheel.motorTorque = 0 ;
 								}
 								//				direksiyon ayar
-								if (touch.position.x >0) {
-									if (touch.position.y <Screen.height/2) {
-										if (touch.position.x <Screen.height/2) {
-											if (touch.position.y > 0) {
-												direksiyondami = false;
-											}
-										}
-									}
+								if (touch.fingerId == direksiyonparmak) {
+									direksiyondami = false;
 								}
 								
 								
@@ -501,6 +491,7 @@ public class harekettir3 : MonoBehaviour {
 					Application.LoadLevel("Menu");
 				}
 			} else if (pausemi==true) {
+				Time.timeScale = 0;
 				reklamgoster();
 				GUI.Box (new Rect((x-320)/2,(y-320)/2,320,320) ,"" ) ;
 				GUI.Label(new Rect((x-320)/2+80,(y-320)/2+60,x/2,y/8),"PAUSE");

@@ -46,11 +46,12 @@ namespace UnityEngine
     }
 
     public enum KeyCode { None, Escape }
-    public enum TouchPhase { Began, Moved, Stationary, Ended }
+    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
     public enum ScaleMode { StretchToFill }
 
     public struct Touch
     {
+        public int fingerId;
         public TouchPhase phase;
         public Vector2 position;
     }

@@ -89,6 +89,7 @@ public class hareketotobus : MonoBehaviour
     double hiz = 0;
 
     bool direksiyondami = false;
+    int gazparmak, frenparmak, direksiyonparmak;
     
     double direksiyonaci = 0;
 
@@ -344,12 +345,14 @@ if (cubuk1onay==false||cubuk2onay==false)
                         ilkdokunmax = touch.position.x;
                         ilkdokunmay = touch.position.y;
                         direksiyondami = true;
+                        direksiyonparmak = touch.fingerId;
                         deger = direksiyonaci;
                     }
 
                     if (touch.position.x < (Screen.width * 34 / 42) && touch.position.x > (Screen.width * 27 / 42) && touch.position.y < (Screen.height / 4))
                     {
                         frendugme = true;
+                        frenparmak = touch.fingerId;
                         solstop.GetComponent<Light>().light.intensity = 5;
                         
                         sagstop.GetComponent<Light>().light.intensity = 5;
@@ -358,6 +361,7 @@ if (cubuk1onay==false||cubuk2onay==false)
                     if (touch.position.x > (Screen.width * 6 / 7) && touch.position.x < Screen.width && touch.position.y < (Screen.height / 4))
                     {
                         hizdugme = true;
+                        gazparmak = touch.fingerId;
 
                     }
 
@@ -536,12 +540,12 @@ if (cubuk1onay==false||cubuk2onay==false)
 
 
                 
-                if (touch.phase == TouchPhase.Ended)
+                if (touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled)
                 {
 
 
 
-                    if (touch.position.x < (Screen.width * 34 / 42) && touch.position.x > (Screen.width * 27 / 42) && touch.position.y < (Screen.height / 4))
+                    if (touch.fingerId == frenparmak)
                     {
                         frendugme = false;
 
@@ -555,7 +559,7 @@ if (cubuk1onay==false||cubuk2onay==false)
                         FrontLeftWheel.brakeTorque = 0;
                     }
 
-                    if (touch.position.x > (Screen.width * 6 / 7) && touch.position.x < Screen.width && touch.position.y < (Screen.height / 4))
+                    if (touch.fingerId == gazparmak)
                     {
                         hizdugme = false;
                         
@@ -565,7 +569,7 @@ if (cubuk1onay==false||cubuk2onay==false)
 
                     }
 
-                    if (touch.position.x > 0 && touch.position.y < (Screen.height / 2) && touch.position.x < (Screen.height / 2) && touch.position.y > 0)
+                    if (touch.fingerId == direksiyonparmak)
                     {
 
                         direksiyondami = false;
@@ -758,6 +762,7 @@ public void  OnGUI (){
             }
             else if (pausemi==true)
             {
+                Time.timeScale = 0;
                 GUI.Box(new Rect((ekranwidth - 320) / 2, (ekranheigth - 320) / 2, 320, 320), string.Empty);
 
                 GUI.Label(new Rect((ekranwidth - 320) / 2 + 80, (ekranheigth - 320) / 2 + 60, ekranwidth / 2, ekranheigth / 8), "PAUSE");

@@ -55,6 +55,7 @@ public class harekettir2 : MonoBehaviour
     private bool hizdugme;
     private double hiz= 0f;
     private bool direksiyondami;
+    private int gazparmak, frenparmak, direksiyonparmak;
     private double direksiyonaci= 0f;
     private double deger= 0f;
     private bool kaza= false;
@@ -238,6 +239,7 @@ public class harekettir2 : MonoBehaviour
 														ilkdokunmax = dokunmalar.position.x;
 														ilkdokunmay = dokunmalar.position.y;
 														direksiyondami = true;
+														direksiyonparmak = dokunmalar.fingerId;
 														deger = direksiyonaci;
 													}
 												}
@@ -250,6 +252,7 @@ public class harekettir2 : MonoBehaviour
 												if (dokunmalar.position.y < Screen.height / 4)
 												{
 													frendugme = true;
+													frenparmak = dokunmalar.fingerId;
 													(solstop.GetComponent(typeof(Light)) as Light).light.intensity = 5;
 													(sagstop.GetComponent(typeof(Light)) as Light).light.intensity = 5;
 												}
@@ -262,6 +265,7 @@ public class harekettir2 : MonoBehaviour
 												if (dokunmalar.position.y < Screen.height / 4)
 												{
 													hizdugme = true;
+													gazparmak = dokunmalar.fingerId;
 												}
 											}
 										}
@@ -425,46 +429,25 @@ public class harekettir2 : MonoBehaviour
 											ilkkezd = false;
 										}
 									}
-									if (dokunmalar.phase == TouchPhase.Ended)
+									if (dokunmalar.phase == TouchPhase.Ended || dokunmalar.phase == TouchPhase.Canceled)
 									{
-										if (dokunmalar.position.x < (Screen.width * 34) / 42)
+										if (dokunmalar.fingerId == frenparmak)
 										{
-											if (dokunmalar.position.x > (Screen.width * 27) / 42)
-											{
-												if (dokunmalar.position.y < Screen.height / 4)
-												{
-													frendugme = false;
-													FrontRightWheel.brakeTorque = 0;
-													(solstop.GetComponent(typeof(Light)) as Light).light.intensity = 1;
-													(sagstop.GetComponent(typeof(Light)) as Light).light.intensity = 1;
-													FrontLeftWheel.brakeTorque = 0;
-												}
-											}
+											frendugme = false;
+											FrontRightWheel.brakeTorque = 0;
+											(solstop.GetComponent(typeof(Light)) as Light).light.intensity = 1;
+											(sagstop.GetComponent(typeof(Light)) as Light).light.intensity = 1;
+											FrontLeftWheel.brakeTorque = 0;
 										}
-										if (dokunmalar.position.x > (Screen.width * 6) / 7)
+										if (dokunmalar.fingerId == gazparmak)
 										{
-											if (dokunmalar.position.x < Screen.width)
-											{
-												if (dokunmalar.position.y < Screen.height / 4)
-												{
-													hizdugme = false;
-													FrontLeftWheel.motorTorque = 0;
-													FrontRightWheel.motorTorque = 0;
-												}
-											}
+											hizdugme = false;
+											FrontLeftWheel.motorTorque = 0;
+											FrontRightWheel.motorTorque = 0;
 										}
-										if (dokunmalar.position.x > 0)
+										if (dokunmalar.fingerId == direksiyonparmak)
 										{
-											if (dokunmalar.position.y < Screen.height / 2)
-											{
-												if (dokunmalar.position.x < Screen.height / 2)
-												{
-													if (dokunmalar.position.y > 0)
-													{
-														direksiyondami = false;
-													}
-												}
-											}
+											direksiyondami = false;
 										}
 									}
 								}
@@ -574,6 +557,7 @@ public class harekettir2 : MonoBehaviour
 				{
 					if (pausemi)
 					{
+						Time.timeScale = 0;
 						GUI.Box(new Rect((genislik - 320) / 2, (yukseklik - 320) / 2, 320, 320), string.Empty);
 						GUI.Label(new Rect((genislik - 320) / 2 + 80, (yukseklik - 320) / 2 + 60, genislik / 2, yukseklik / 8), "PAUSE");
 						if (GUI.Button(new Rect((genislik - 320) / 2 + 32, (yukseklik - 320) / 2 + 200, 64, 64), playicon))

@@ -118,6 +118,7 @@ public class hareketotobus1 : MonoBehaviour
 	private double hiz;
 
 	private bool direksiyondami;
+	private int gazparmak, frenparmak, direksiyonparmak;
 
 	private double direksiyonaci;
 
@@ -324,17 +325,20 @@ public class hareketotobus1 : MonoBehaviour
 									ilkdokunmax = touch.position.x;
 									ilkdokunmay = touch.position.y;
 									direksiyondami = true;
+									direksiyonparmak = touch.fingerId;
 									deger = direksiyonaci;
 								}
 								if (touch.position.x < Screen.width * 34 / 42 && touch.position.x > Screen.width * 27 / 42 && touch.position.y < Screen.height / 4)
 								{
 									frendugme = true;
+									frenparmak = touch.fingerId;
 									((Component)((GameObject)solstop).GetComponent(typeof(Light))).light.intensity = 5f;
 									((Component)((GameObject)sagstop).GetComponent(typeof(Light))).light.intensity = 5f;
 								}
 								if (touch.position.x > Screen.width * 6 / 7 && touch.position.x < Screen.width && touch.position.y < Screen.height / 4)
 								{
 									hizdugme = true;
+									gazparmak = touch.fingerId;
 								}
 								if (!((touch.position.x > Screen.width * 6 / 7 && touch.position.x < Screen.width && touch.position.y > Screen.height / 2 && touch.position.y < Screen.height * 3 / 4) || (touch.position.x > 0f && touch.position.y < Screen.height / 2 && touch.position.x < Screen.height / 2 && touch.position.y > 0f) || (touch.position.x < Screen.width * 34 / 42 && touch.position.x > Screen.width * 27 / 42 && touch.position.y < Screen.height / 4) || (touch.position.x > Screen.width * 6 / 7 && touch.position.x < Screen.width && touch.position.y < Screen.height / 4)))
 								{
@@ -466,9 +470,9 @@ public class hareketotobus1 : MonoBehaviour
 									ilkkezd = false;
 								}
 							}
-							if (touch.phase == TouchPhase.Ended)
+							if (touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled)
 							{
-								if (touch.position.x < Screen.width * 34 / 42 && touch.position.x > Screen.width * 27 / 42 && touch.position.y < Screen.height / 4)
+								if (touch.fingerId == frenparmak)
 								{
 									frendugme = false;
 									FrontRightWheel.brakeTorque = 0f;
@@ -476,13 +480,13 @@ public class hareketotobus1 : MonoBehaviour
 									((Component)((GameObject)sagstop).GetComponent(typeof(Light))).light.intensity = (float)1;
 									FrontLeftWheel.brakeTorque = 0f;
 								}
-								if (touch.position.x > Screen.width * 6 / 7 && touch.position.x < Screen.width && touch.position.y < Screen.height / 4)
+								if (touch.fingerId == gazparmak)
 								{
 									hizdugme = false;
 									FrontLeftWheel.motorTorque = 0f;
 									FrontRightWheel.motorTorque = 0f;
 								}
-								if (touch.position.x > 0f && touch.position.y < Screen.height / 2 && touch.position.x < Screen.height / 2 && touch.position.y > 0f)
+								if (touch.fingerId == direksiyonparmak)
 								{
 									direksiyondami = false;
 								}
@@ -584,6 +588,7 @@ public class hareketotobus1 : MonoBehaviour
 			}
 			else if (pausemi)
 			{
+				Time.timeScale = 0;
 				reklamgoster();
 				GUI.Box(new Rect(width - 320 >> 1, height - 320 >> 1, 320f, 320f), string.Empty);
 				GUI.Label(new Rect(80 + (width - 320 >> 1), 60 + (height - 320 >> 1), width / 2, height / 8), "PAUSE");
