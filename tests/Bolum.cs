@@ -2,7 +2,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
-// Jobs 8 to 13 and 15 in a level scene: countdown, collisions, parking and its result, pause, coins, switching
+// A level scene: countdown, collisions, parking and its result, pause, coins, switching
 // cars, the barrier; and the rules that they rest on.
 public class Bolum
 {

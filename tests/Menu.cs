@@ -3,7 +3,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
-// Jobs 1 to 6 in the menu scene, and the rules they rest on. Coins and progress are earned by playing levels.
+// The menu scene, and the rules it rests on. Coins and progress are earned by playing levels.
 public class Menu
 {
     // The centres of the menu's boxes (screen pixels, origin bottom-left), as the example lays them.

@@ -1,7 +1,7 @@
 using System;
 using Xunit;
 
-// Jobs 7 and 14: driving each vehicle script with the on-screen controls, and the wheels that follow it.
+// Driving each vehicle script with the on-screen controls, and the wheels that follow it.
 public class Surus
 {
     [Theory]
