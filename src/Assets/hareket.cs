@@ -71,7 +71,7 @@ public class hareket : UnityEngine.MonoBehaviour {
 	public float EngineTorque = 230;
 	public float MaxEngineRPM = 3000;
 	public float MinEngineRPM = 1000;
-	private float EngineRPM = (float) 0;
+	private float EngineRPM = 0;
 	private int reklambikere = 0;
 	private bool suredoldumu = false;
 	private int sayigeri = 0;
@@ -79,16 +79,16 @@ public class hareket : UnityEngine.MonoBehaviour {
 	private int bikerebitis2 = 0;
 	private UnityEngine.Texture hangivitesTexture = null;
 	public void Start() {
-		rigidbody.centerOfMass = (rigidbody.centerOfMass + new UnityEngine.Vector3((float) 0, (float) - 0.6, (float) 0));
+		rigidbody.centerOfMass = (rigidbody.centerOfMass + new UnityEngine.Vector3(0, -0.6f, 0));
 		hangivitesTexture = vites1;
-		InvokeRepeating("gerisayim", (float) 1, (float) 1);
+		InvokeRepeating("gerisayim", 1, 1);
 		sayigeri = int.Parse(countdown.text.ToString());
 		ilksayi = int.Parse(countdown.text.ToString());
 	}
 	public void Awake() {
-		UnityEngine.Object.Instantiate(oyunalani, new UnityEngine.Vector3((float) 0, (float) 0, (float) 0), UnityEngine.Quaternion.identity);
+		UnityEngine.Object.Instantiate(oyunalani, new UnityEngine.Vector3(0, 0, 0), UnityEngine.Quaternion.identity);
 		countdown = (UnityEngine.GUIText) UnityEngine.GameObject.FindWithTag("Finish").GetComponent(typeof(UnityEngine.GUIText));
-		UnityEngine.Time.timeScale = (float) 1;
+		UnityEngine.Time.timeScale = 1;
 	}
 	public void FixedUpdate() {
 	}
@@ -113,24 +113,24 @@ public class hareket : UnityEngine.MonoBehaviour {
 				if (cubuk1onay && cubuk2onay) {
 				} else {
 					kure.transform.position = new UnityEngine.Vector3(transform.position.x, kure.transform.position.y, kure.transform.position.z);
-					kure.transform.position = new UnityEngine.Vector3(kure.transform.position.x, (transform.position.y - (float) 2.401474), kure.transform.position.z);
-					kure.transform.position = new UnityEngine.Vector3(kure.transform.position.x, kure.transform.position.y, (transform.position.z - (float) 2.86278));
+					kure.transform.position = new UnityEngine.Vector3(kure.transform.position.x, (transform.position.y - 2.401474f), kure.transform.position.z);
+					kure.transform.position = new UnityEngine.Vector3(kure.transform.position.x, kure.transform.position.y, (transform.position.z - 2.86278f));
 					EngineRPM = (((FrontLeftWheel.rpm + FrontRightWheel.rpm) / 2) * 4);
-					audio.volume = (float) 1;
+					audio.volume = 1;
 					audio.pitch = ((UnityEngine.Mathf.Abs((EngineRPM / MaxEngineRPM)) * 2) + 1);
 					if (hizdugme) {
 						if (vites) {
 							if (EngineRPM >= 600) {
-								FrontLeftWheel.motorTorque = (float) 0;
-								FrontRightWheel.motorTorque = (float) 0;
+								FrontLeftWheel.motorTorque = 0;
+								FrontRightWheel.motorTorque = 0;
 							} else {
 								FrontLeftWheel.motorTorque = (EngineTorque / 4);
 								FrontRightWheel.motorTorque = (EngineTorque / 4);
 							}
 						} else {
 							if (EngineRPM <= -400) {
-								FrontLeftWheel.motorTorque = (float) 0;
-								FrontRightWheel.motorTorque = (float) 0;
+								FrontLeftWheel.motorTorque = 0;
+								FrontRightWheel.motorTorque = 0;
 							} else {
 								FrontLeftWheel.motorTorque = (EngineTorque / -4);
 								FrontRightWheel.motorTorque = (EngineTorque / -4);
@@ -154,7 +154,7 @@ public class hareket : UnityEngine.MonoBehaviour {
 						}
 					}
 					if (UnityEngine.Input.touchCount != 0) {
-						for (int dokunmalar = (int) 0; dokunmalar < System.Convert.ToInt32(UnityEngine.Input.touchCount); dokunmalar++) {
+						for (int dokunmalar = 0; dokunmalar < UnityEngine.Input.touchCount; dokunmalar++) {
 							UnityEngine.Touch parmak = UnityEngine.Input.touches[dokunmalar];
 							if (parmak.phase == UnityEngine.TouchPhase.Began) {
 								if (parmak.position.x <= ((UnityEngine.Screen.width * 6) / 7)) {
@@ -176,16 +176,16 @@ public class hareket : UnityEngine.MonoBehaviour {
 										}
 									}
 								}
-								if (parmak.position.x <= (float) 0) {
+								if (parmak.position.x <= 0) {
 								} else {
 									if (parmak.position.y >= (UnityEngine.Screen.height / 2)) {
 									} else {
 										if (parmak.position.x >= (UnityEngine.Screen.height / 2)) {
 										} else {
-											if (parmak.position.y <= (float) 0) {
+											if (parmak.position.y <= 0) {
 											} else {
-												ilkdokunmax = System.Convert.ToDouble(parmak.position.x);
-												ilkdokunmay = System.Convert.ToDouble(parmak.position.y);
+												ilkdokunmax = parmak.position.x;
+												ilkdokunmay = parmak.position.y;
 												direksiyondami = true;
 												direksiyonparmak = parmak.fingerId;
 												deger = direksiyonaci;
@@ -201,8 +201,8 @@ public class hareket : UnityEngine.MonoBehaviour {
 										} else {
 											frendugme = true;
 											frenparmak = parmak.fingerId;
-											((UnityEngine.Light) solstop.GetComponent(typeof(UnityEngine.Light))).light.intensity = (float) 5;
-											((UnityEngine.Light) sagstop.GetComponent(typeof(UnityEngine.Light))).light.intensity = (float) 5;
+											((UnityEngine.Light) solstop.GetComponent(typeof(UnityEngine.Light))).light.intensity = 5;
+											((UnityEngine.Light) sagstop.GetComponent(typeof(UnityEngine.Light))).light.intensity = 5;
 										}
 									}
 								}
@@ -218,12 +218,12 @@ public class hareket : UnityEngine.MonoBehaviour {
 									}
 								}
 								if ((parmak.position.x <= ((UnityEngine.Screen.width * 6) / 7) || parmak.position.x >= UnityEngine.Screen.width || parmak.position.y <= (UnityEngine.Screen.height / 2) || !(parmak.position.y < ((UnityEngine.Screen.height * 3) / 4)))
-									&& (parmak.position.x <= (float) 0 || parmak.position.y >= (UnityEngine.Screen.height / 2) || parmak.position.x >= (UnityEngine.Screen.height / 2) || !(parmak.position.y > (float) 0))
+									&& (parmak.position.x <= 0 || parmak.position.y >= (UnityEngine.Screen.height / 2) || parmak.position.x >= (UnityEngine.Screen.height / 2) || !(parmak.position.y > 0))
 									&& (parmak.position.x >= ((UnityEngine.Screen.width * 34) / 42) || parmak.position.x <= ((UnityEngine.Screen.width * 27) / 42) || !(parmak.position.y < (UnityEngine.Screen.height / 4)))
 									&& (parmak.position.x <= ((UnityEngine.Screen.width * 6) / 7) || parmak.position.x >= UnityEngine.Screen.width || !(parmak.position.y < (UnityEngine.Screen.height / 4)))) {
 									kamerailkdokunmami = true;
-									kamerailky = System.Convert.ToDouble(sphere.transform.eulerAngles.x);
-									kamerailkx = System.Convert.ToDouble(kamerakuresi.transform.localEulerAngles.y);
+									kamerailky = sphere.transform.eulerAngles.x;
+									kamerailkx = kamerakuresi.transform.localEulerAngles.y;
 									kamerailkdokunmax = (int) parmak.position.x;
 									kamerailkdokunmay = (int) parmak.position.y;
 								} else {
@@ -233,13 +233,13 @@ public class hareket : UnityEngine.MonoBehaviour {
 							if (parmak.phase == UnityEngine.TouchPhase.Moved) {
 								if (kamerailkdokunmami
 									&& (parmak.position.x <= ((UnityEngine.Screen.width * 6) / 7) || parmak.position.x >= UnityEngine.Screen.width || parmak.position.y <= (UnityEngine.Screen.height / 2) || !(parmak.position.y < ((UnityEngine.Screen.height * 3) / 4)))
-									&& (parmak.position.x <= (float) 0 || parmak.position.y >= (UnityEngine.Screen.height / 2) || parmak.position.x >= (UnityEngine.Screen.height / 2) || !(parmak.position.y > (float) 0))
+									&& (parmak.position.x <= 0 || parmak.position.y >= (UnityEngine.Screen.height / 2) || parmak.position.x >= (UnityEngine.Screen.height / 2) || !(parmak.position.y > 0))
 									&& (parmak.position.x >= ((UnityEngine.Screen.width * 34) / 42) || parmak.position.x <= ((UnityEngine.Screen.width * 27) / 42) || !(parmak.position.y < (UnityEngine.Screen.height / 4)))
 									&& (parmak.position.x <= ((UnityEngine.Screen.width * 6) / 7) || parmak.position.x >= UnityEngine.Screen.width || !(parmak.position.y < (UnityEngine.Screen.height / 4)))) {
 									kamerakuresi.transform.localEulerAngles = new UnityEngine.Vector3(kamerakuresi.transform.localEulerAngles.x, (float) (kamerailkx + (((parmak.position.x - kamerailkdokunmax) / UnityEngine.Screen.width) * 400)), kamerakuresi.transform.localEulerAngles.z);
-									sphere.transform.rotation = UnityEngine.Quaternion.Euler((float) UnityEngine.Mathf.Clamp((int) (kamerailky - (((parmak.position.y - kamerailkdokunmay) / UnityEngine.Screen.height) * 400)), 10, 70), sphere.transform.rotation.eulerAngles.y, sphere.transform.rotation.eulerAngles.z);
+									sphere.transform.rotation = UnityEngine.Quaternion.Euler(UnityEngine.Mathf.Clamp((int) (kamerailky - (((parmak.position.y - kamerailkdokunmay) / UnityEngine.Screen.height) * 400)), 10, 70), sphere.transform.rotation.eulerAngles.y, sphere.transform.rotation.eulerAngles.z);
 								}
-								if (parmak.position.x <= (float) 0) {
+								if (parmak.position.x <= 0) {
 								} else {
 									if (parmak.position.y >= (UnityEngine.Screen.height / 2)) {
 									} else {
@@ -251,13 +251,13 @@ public class hareket : UnityEngine.MonoBehaviour {
 													ilkkezb = false;
 													ilkkezc = false;
 													ilkkezd = false;
-													ilkdokunmax = System.Convert.ToDouble(parmak.position.x);
-													ilkdokunmay = System.Convert.ToDouble(parmak.position.y);
+													ilkdokunmax = parmak.position.x;
+													ilkdokunmay = parmak.position.y;
 													ilkkeza = true;
 													deger = direksiyonaci;
 												}
-												dokunmax = System.Convert.ToDouble(parmak.position.x);
-												dokunmay = System.Convert.ToDouble(parmak.position.y);
+												dokunmax = parmak.position.x;
+												dokunmay = parmak.position.y;
 												direksiyonaci = ((((((((dokunmax - ilkdokunmax) / UnityEngine.Screen.height) * 360) + ((((dokunmay - ilkdokunmay) / UnityEngine.Screen.height) * 360)))) + deger)));
 												if (direksiyonaci <= 360) {
 												} else {
@@ -284,13 +284,13 @@ public class hareket : UnityEngine.MonoBehaviour {
 													ilkkeza = false;
 													ilkkezc = false;
 													ilkkezd = false;
-													ilkdokunmax = System.Convert.ToDouble(parmak.position.x);
-													ilkdokunmay = System.Convert.ToDouble(parmak.position.y);
+													ilkdokunmax = parmak.position.x;
+													ilkdokunmay = parmak.position.y;
 													ilkkezb = true;
 													deger = direksiyonaci;
 												}
-												dokunmax = System.Convert.ToDouble(parmak.position.x);
-												dokunmay = System.Convert.ToDouble(parmak.position.y);
+												dokunmax = parmak.position.x;
+												dokunmay = parmak.position.y;
 												direksiyonaci = ((((((((dokunmax - ilkdokunmax) / UnityEngine.Screen.height) * 360) + ((((dokunmay - ilkdokunmay) / UnityEngine.Screen.height) * -360)))) + deger)));
 												if (direksiyonaci <= 360) {
 												} else {
@@ -305,25 +305,25 @@ public class hareket : UnityEngine.MonoBehaviour {
 										}
 									}
 								}
-								if (parmak.position.x <= (float) 0) {
+								if (parmak.position.x <= 0) {
 								} else {
 									if (parmak.position.y >= (UnityEngine.Screen.height / 4)) {
 									} else {
 										if (parmak.position.x >= (UnityEngine.Screen.height / 4)) {
 										} else {
-											if (parmak.position.y <= (float) 0) {
+											if (parmak.position.y <= 0) {
 											} else {
 												if (!ilkkezc) {
 													ilkkeza = false;
 													ilkkezb = false;
 													ilkkezd = false;
-													ilkdokunmax = System.Convert.ToDouble(parmak.position.x);
-													ilkdokunmay = System.Convert.ToDouble(parmak.position.y);
+													ilkdokunmax = parmak.position.x;
+													ilkdokunmay = parmak.position.y;
 													ilkkezc = true;
 													deger = direksiyonaci;
 												}
-												dokunmax = System.Convert.ToDouble(parmak.position.x);
-												dokunmay = System.Convert.ToDouble(parmak.position.y);
+												dokunmax = parmak.position.x;
+												dokunmay = parmak.position.y;
 												direksiyonaci = ((((((((dokunmax - ilkdokunmax) / UnityEngine.Screen.height) * -360) + ((((dokunmay - ilkdokunmay) / UnityEngine.Screen.height) * 360)))) + deger)));
 												if (direksiyonaci <= 360) {
 												} else {
@@ -344,19 +344,19 @@ public class hareket : UnityEngine.MonoBehaviour {
 									} else {
 										if (parmak.position.x >= (UnityEngine.Screen.height / 2)) {
 										} else {
-											if (parmak.position.y <= (float) 0) {
+											if (parmak.position.y <= 0) {
 											} else {
 												if (!ilkkezd) {
 													ilkkeza = false;
 													ilkkezb = false;
 													ilkkezc = false;
-													ilkdokunmax = System.Convert.ToDouble(parmak.position.x);
-													ilkdokunmay = System.Convert.ToDouble(parmak.position.y);
+													ilkdokunmax = parmak.position.x;
+													ilkdokunmay = parmak.position.y;
 													ilkkezd = true;
 													deger = direksiyonaci;
 												}
-												dokunmax = System.Convert.ToDouble(parmak.position.x);
-												dokunmay = System.Convert.ToDouble(parmak.position.y);
+												dokunmax = parmak.position.x;
+												dokunmay = parmak.position.y;
 												direksiyonaci = ((((((((dokunmax - ilkdokunmax) / UnityEngine.Screen.height) * -360) + ((((dokunmay - ilkdokunmay) / UnityEngine.Screen.height) * -360)))) + deger)));
 												if (direksiyonaci <= 360) {
 												} else {
@@ -380,16 +380,16 @@ public class hareket : UnityEngine.MonoBehaviour {
 								if (parmak.fingerId != frenparmak) {
 								} else {
 									frendugme = false;
-									FrontRightWheel.brakeTorque = (float) 0;
-									((UnityEngine.Light) solstop.GetComponent(typeof(UnityEngine.Light))).light.intensity = (float) 1;
-									((UnityEngine.Light) sagstop.GetComponent(typeof(UnityEngine.Light))).light.intensity = (float) 1;
-									FrontLeftWheel.brakeTorque = (float) 0;
+									FrontRightWheel.brakeTorque = 0;
+									((UnityEngine.Light) solstop.GetComponent(typeof(UnityEngine.Light))).light.intensity = 1;
+									((UnityEngine.Light) sagstop.GetComponent(typeof(UnityEngine.Light))).light.intensity = 1;
+									FrontLeftWheel.brakeTorque = 0;
 								}
 								if (parmak.fingerId != gazparmak) {
 								} else {
 									hizdugme = false;
-									FrontLeftWheel.motorTorque = (float) 0;
-									FrontRightWheel.motorTorque = (float) 0;
+									FrontLeftWheel.motorTorque = 0;
+									FrontRightWheel.motorTorque = 0;
 								}
 								if (parmak.fingerId != direksiyonparmak) {
 								} else {
@@ -401,7 +401,7 @@ public class hareket : UnityEngine.MonoBehaviour {
 				}
 			}
 		} else {
-			audio.volume = (float) 0;
+			audio.volume = 0;
 		}
 	}
 	public void OnGUI() {
@@ -410,12 +410,12 @@ public class hareket : UnityEngine.MonoBehaviour {
 			int yukseklik = UnityEngine.Screen.height;
 			UnityEngine.GUI.skin = MenuSkin;
 			if (parkedilenarac.transform.localScale.z == 0) {
-				UnityEngine.GUI.Box(new UnityEngine.Rect((float) ((genislik - 320) / 2), (float) ((yukseklik - 320) / 2), (float) 320, (float) 320), string.Empty);
+				UnityEngine.GUI.Box(new UnityEngine.Rect((genislik - 320) / 2, (yukseklik - 320) / 2, 320, 320), string.Empty);
 				if (bikerebitis == 0) {
 					bitissure = sayigeri;
 					if (int.Parse(UnityEngine.Application.loadedLevelName.ToString()) <= 10) {
 						if (PreviewLabs.PlayerPrefs.HasKey("kacacik")) {
-							if (System.Convert.ToInt32(PreviewLabs.PlayerPrefs.GetInt("kacacik")) == int.Parse(UnityEngine.Application.loadedLevelName.ToString())) {
+							if (PreviewLabs.PlayerPrefs.GetInt("kacacik") == int.Parse(UnityEngine.Application.loadedLevelName.ToString())) {
 								PreviewLabs.PlayerPrefs.SetInt("kacacik", (int.Parse(UnityEngine.Application.loadedLevelName.ToString()) + 1));
 								PreviewLabs.PlayerPrefs.Flush();
 							}
@@ -426,7 +426,7 @@ public class hareket : UnityEngine.MonoBehaviour {
 					} else {
 						if ((int.Parse(UnityEngine.Application.loadedLevelName.ToString()) >= 11) && (int.Parse(UnityEngine.Application.loadedLevelName.ToString()) <= 20)) {
 							if (PreviewLabs.PlayerPrefs.HasKey("kacacik2")) {
-								if (System.Convert.ToInt32(PreviewLabs.PlayerPrefs.GetInt("kacacik2")) == (int.Parse(UnityEngine.Application.loadedLevelName.ToString()) - 10)) {
+								if (PreviewLabs.PlayerPrefs.GetInt("kacacik2") == (int.Parse(UnityEngine.Application.loadedLevelName.ToString()) - 10)) {
 									PreviewLabs.PlayerPrefs.SetInt("kacacik2", (int.Parse(UnityEngine.Application.loadedLevelName.ToString()) - 9));
 									PreviewLabs.PlayerPrefs.Flush();
 								}
@@ -437,7 +437,7 @@ public class hareket : UnityEngine.MonoBehaviour {
 						} else {
 							if ((int.Parse(UnityEngine.Application.loadedLevelName.ToString()) >= 21) && (int.Parse(UnityEngine.Application.loadedLevelName.ToString()) <= 30)) {
 								if (PreviewLabs.PlayerPrefs.HasKey("kacacik3")) {
-									if (System.Convert.ToInt32(PreviewLabs.PlayerPrefs.GetInt("kacacik3")) == (int.Parse(UnityEngine.Application.loadedLevelName.ToString()) - 20)) {
+									if (PreviewLabs.PlayerPrefs.GetInt("kacacik3") == (int.Parse(UnityEngine.Application.loadedLevelName.ToString()) - 20)) {
 										PreviewLabs.PlayerPrefs.SetInt("kacacik3", (int.Parse(UnityEngine.Application.loadedLevelName.ToString()) - 19));
 										PreviewLabs.PlayerPrefs.Flush();
 									}
@@ -448,7 +448,7 @@ public class hareket : UnityEngine.MonoBehaviour {
 							} else {
 								if ((int.Parse(UnityEngine.Application.loadedLevelName.ToString()) >= 31) && (int.Parse(UnityEngine.Application.loadedLevelName.ToString()) <= 40)) {
 									if (PreviewLabs.PlayerPrefs.HasKey("kacacik4")) {
-										if (System.Convert.ToInt32(PreviewLabs.PlayerPrefs.GetInt("kacacik4")) == (int.Parse(UnityEngine.Application.loadedLevelName.ToString()) - 30)) {
+										if (PreviewLabs.PlayerPrefs.GetInt("kacacik4") == (int.Parse(UnityEngine.Application.loadedLevelName.ToString()) - 30)) {
 											PreviewLabs.PlayerPrefs.SetInt("kacacik4", (int.Parse(UnityEngine.Application.loadedLevelName.ToString()) - 29));
 											PreviewLabs.PlayerPrefs.Flush();
 										}
@@ -467,27 +467,27 @@ public class hareket : UnityEngine.MonoBehaviour {
 						PreviewLabs.PlayerPrefs.SetInt("altin", (int) ((altinObject.transform.localScale.x * 30) + (kalpObject.transform.localScale.x * 20) + (bitissure * 10)));
 						PreviewLabs.PlayerPrefs.Flush();
 					}
-					InvokeRepeating("bitissayisifonk", (float) 0, 0.01f);
+					InvokeRepeating("bitissayisifonk", 0, 0.01f);
 					coinsesiobject.audio.Play();
 					bikerebitis = 1;
 				}
-				UnityEngine.GUI.Label(new UnityEngine.Rect((float) ((((genislik - 320) / 2) + 16)), (float) ((((yukseklik - 320) / 2) + 16)), (float) 30, (float) 30), saatTexture);
-				UnityEngine.GUI.Label(new UnityEngine.Rect((float) ((((genislik - 320) / 2) + 62)), (float) ((((yukseklik - 320) / 2) + 16)), (float) 200, (float) (yukseklik / 12)), " " + bitissure + " X 10 = " + (bitissure * 10) + " coins");
-				UnityEngine.GUI.Label(new UnityEngine.Rect((float) ((((genislik - 320) / 2) + 16)), (float) ((((yukseklik - 320) / 2) + 62)), (float) 30, (float) 30), kalpTexture);
-				UnityEngine.GUI.Label(new UnityEngine.Rect((float) ((((genislik - 320) / 2) + 62)), (float) ((((yukseklik - 320) / 2) + 62)), (float) 200, (float) (yukseklik / 12)), " " + kalpObject.transform.localScale.x + " X 20 = " + (kalpObject.transform.localScale.x * 20) + " coins");
-				UnityEngine.GUI.Label(new UnityEngine.Rect((float) ((((genislik - 320) / 2) + 16)), (float) ((((yukseklik - 320) / 2) + 108)), (float) 30, (float) 30), coinTexture);
-				UnityEngine.GUI.Label(new UnityEngine.Rect((float) ((((genislik - 320) / 2) + 62)), (float) ((((yukseklik - 320) / 2) + 108)), (float) 200, (float) (yukseklik / 12)), " " + altinObject.transform.localScale.x + " X 30 = " + (altinObject.transform.localScale.x * 30) + " coins");
-				UnityEngine.GUI.Label(new UnityEngine.Rect((float) ((((genislik - 320) / 2) + 62)), (float) ((((yukseklik - 320) / 2) + 154)), (float) 200, (float) (yukseklik / 12)), "         TOTAL = " + bitissayisi + " coins");
+				UnityEngine.GUI.Label(new UnityEngine.Rect((((genislik - 320) / 2) + 16), (((yukseklik - 320) / 2) + 16), 30, 30), saatTexture);
+				UnityEngine.GUI.Label(new UnityEngine.Rect((((genislik - 320) / 2) + 62), (((yukseklik - 320) / 2) + 16), 200, yukseklik / 12), " " + bitissure + " X 10 = " + (bitissure * 10) + " coins");
+				UnityEngine.GUI.Label(new UnityEngine.Rect((((genislik - 320) / 2) + 16), (((yukseklik - 320) / 2) + 62), 30, 30), kalpTexture);
+				UnityEngine.GUI.Label(new UnityEngine.Rect((((genislik - 320) / 2) + 62), (((yukseklik - 320) / 2) + 62), 200, yukseklik / 12), " " + kalpObject.transform.localScale.x + " X 20 = " + (kalpObject.transform.localScale.x * 20) + " coins");
+				UnityEngine.GUI.Label(new UnityEngine.Rect((((genislik - 320) / 2) + 16), (((yukseklik - 320) / 2) + 108), 30, 30), coinTexture);
+				UnityEngine.GUI.Label(new UnityEngine.Rect((((genislik - 320) / 2) + 62), (((yukseklik - 320) / 2) + 108), 200, yukseklik / 12), " " + altinObject.transform.localScale.x + " X 30 = " + (altinObject.transform.localScale.x * 30) + " coins");
+				UnityEngine.GUI.Label(new UnityEngine.Rect((((genislik - 320) / 2) + 62), (((yukseklik - 320) / 2) + 154), 200, yukseklik / 12), "         TOTAL = " + bitissayisi + " coins");
 				if (bitissayisitamam) {
 					reklamgoster();
-					if (UnityEngine.GUI.Button(new UnityEngine.Rect((float) ((((genislik - 320) / 2) + 32)), (float) ((((yukseklik - 320) / 2) + 200)), (float) 64, (float) 64), nexticon)) {
+					if (UnityEngine.GUI.Button(new UnityEngine.Rect((((genislik - 320) / 2) + 32), (((yukseklik - 320) / 2) + 200), 64, 64), nexticon)) {
 						UnityEngine.Application.LoadLevel((int.Parse(UnityEngine.Application.loadedLevelName.ToString()) + 1).ToString());
 					}
-					if (UnityEngine.GUI.Button(new UnityEngine.Rect((float) ((((genislik - 320) / 2) + 128)), (float) ((((yukseklik - 320) / 2) + 200)), (float) 64, (float) 64), restarticon)) {
+					if (UnityEngine.GUI.Button(new UnityEngine.Rect((((genislik - 320) / 2) + 128), (((yukseklik - 320) / 2) + 200), 64, 64), restarticon)) {
 						UnityEngine.Application.LoadLevel(UnityEngine.Application.loadedLevelName.ToString());
 						pausemi = false;
 					}
-					if (UnityEngine.GUI.Button(new UnityEngine.Rect((float) ((((genislik - 320) / 2) + 224)), (float) ((((yukseklik - 320) / 2) + 200)), (float) 64, (float) 64), homeicon)) {
+					if (UnityEngine.GUI.Button(new UnityEngine.Rect((((genislik - 320) / 2) + 224), (((yukseklik - 320) / 2) + 200), 64, 64), homeicon)) {
 						UnityEngine.Application.LoadLevel("Menu");
 						UnityEngine.Time.timeScale = 1;
 						pausemi = false;
@@ -496,29 +496,29 @@ public class hareket : UnityEngine.MonoBehaviour {
 			} else {
 				if (kaza) {
 					reklamgoster();
-					UnityEngine.GUI.Box(new UnityEngine.Rect((float) ((genislik - 320) / 2), (float) ((yukseklik - 320) / 2), (float) 320, (float) 320), string.Empty);
-					UnityEngine.GUI.Label(new UnityEngine.Rect((float) ((((genislik - 320) / 2) + 80)), (float) ((((yukseklik - 320) / 2) + 60)), (float) (genislik / 2), (float) (yukseklik / 8)), "CRASHED");
-					if (UnityEngine.GUI.Button(new UnityEngine.Rect((float) ((((genislik - 320) / 2) + 45)), (float) ((((yukseklik - 320) / 2) + 200)), (float) 64, (float) 64), restarticon)) {
+					UnityEngine.GUI.Box(new UnityEngine.Rect((genislik - 320) / 2, (yukseklik - 320) / 2, 320, 320), string.Empty);
+					UnityEngine.GUI.Label(new UnityEngine.Rect((((genislik - 320) / 2) + 80), (((yukseklik - 320) / 2) + 60), genislik / 2, yukseklik / 8), "CRASHED");
+					if (UnityEngine.GUI.Button(new UnityEngine.Rect((((genislik - 320) / 2) + 45), (((yukseklik - 320) / 2) + 200), 64, 64), restarticon)) {
 						UnityEngine.Application.LoadLevel(UnityEngine.Application.loadedLevelName.ToString());
 					}
-					if (UnityEngine.GUI.Button(new UnityEngine.Rect((float) ((((genislik - 320) / 2) + 180)), (float) ((((yukseklik - 320) / 2) + 200)), (float) 64, (float) 64), homeicon)) {
+					if (UnityEngine.GUI.Button(new UnityEngine.Rect((((genislik - 320) / 2) + 180), (((yukseklik - 320) / 2) + 200), 64, 64), homeicon)) {
 						UnityEngine.Application.LoadLevel("Menu");
 					}
 				} else {
 					if (pausemi) {
 						UnityEngine.Time.timeScale = 0;
 						reklamgoster();
-						UnityEngine.GUI.Box(new UnityEngine.Rect((float) ((genislik - 320) / 2), (float) ((yukseklik - 320) / 2), (float) 320, (float) 320), string.Empty);
-						UnityEngine.GUI.Label(new UnityEngine.Rect((float) ((((genislik - 320) / 2) + 80)), (float) ((((yukseklik - 320) / 2) + 60)), (float) (genislik / 2), (float) (yukseklik / 8)), "PAUSE");
-						if (UnityEngine.GUI.Button(new UnityEngine.Rect((float) ((((genislik - 320) / 2) + 32)), (float) ((((yukseklik - 320) / 2) + 200)), (float) 64, (float) 64), playicon)) {
+						UnityEngine.GUI.Box(new UnityEngine.Rect((genislik - 320) / 2, (yukseklik - 320) / 2, 320, 320), string.Empty);
+						UnityEngine.GUI.Label(new UnityEngine.Rect((((genislik - 320) / 2) + 80), (((yukseklik - 320) / 2) + 60), genislik / 2, yukseklik / 8), "PAUSE");
+						if (UnityEngine.GUI.Button(new UnityEngine.Rect((((genislik - 320) / 2) + 32), (((yukseklik - 320) / 2) + 200), 64, 64), playicon)) {
 							UnityEngine.Time.timeScale = 1;
 							pausemi = false;
 						}
-						if (UnityEngine.GUI.Button(new UnityEngine.Rect((float) ((((genislik - 320) / 2) + 128)), (float) ((((yukseklik - 320) / 2) + 200)), (float) 64, (float) 64), restarticon)) {
+						if (UnityEngine.GUI.Button(new UnityEngine.Rect((((genislik - 320) / 2) + 128), (((yukseklik - 320) / 2) + 200), 64, 64), restarticon)) {
 							UnityEngine.Application.LoadLevel(UnityEngine.Application.loadedLevelName.ToString());
 							pausemi = false;
 						}
-						if (UnityEngine.GUI.Button(new UnityEngine.Rect((float) ((((genislik - 320) / 2) + 224)), (float) ((((yukseklik - 320) / 2) + 200)), (float) 64, (float) 64), homeicon)) {
+						if (UnityEngine.GUI.Button(new UnityEngine.Rect((((genislik - 320) / 2) + 224), (((yukseklik - 320) / 2) + 200), 64, 64), homeicon)) {
 							UnityEngine.Application.LoadLevel("Menu");
 							UnityEngine.Time.timeScale = 1;
 							pausemi = false;
@@ -526,12 +526,12 @@ public class hareket : UnityEngine.MonoBehaviour {
 					} else {
 						if (suredoldumu) {
 							reklamgoster();
-							UnityEngine.GUI.Box(new UnityEngine.Rect((float) ((genislik - 320) / 2), (float) ((yukseklik - 320) / 2), (float) 320, (float) 320), string.Empty);
-							UnityEngine.GUI.Label(new UnityEngine.Rect((float) ((((genislik - 320) / 2) + 80)), (float) ((((yukseklik - 320) / 2) + 60)), (float) (genislik / 2), (float) (yukseklik / 8)), "Time is Over");
-							if (UnityEngine.GUI.Button(new UnityEngine.Rect((float) ((((genislik - 320) / 2) + 45)), (float) ((((yukseklik - 320) / 2) + 200)), (float) 64, (float) 64), restarticon)) {
+							UnityEngine.GUI.Box(new UnityEngine.Rect((genislik - 320) / 2, (yukseklik - 320) / 2, 320, 320), string.Empty);
+							UnityEngine.GUI.Label(new UnityEngine.Rect((((genislik - 320) / 2) + 80), (((yukseklik - 320) / 2) + 60), genislik / 2, yukseklik / 8), "Time is Over");
+							if (UnityEngine.GUI.Button(new UnityEngine.Rect((((genislik - 320) / 2) + 45), (((yukseklik - 320) / 2) + 200), 64, 64), restarticon)) {
 								UnityEngine.Application.LoadLevel(UnityEngine.Application.loadedLevelName.ToString());
 							}
-							if (UnityEngine.GUI.Button(new UnityEngine.Rect((float) ((((genislik - 320) / 2) + 180)), (float) ((((yukseklik - 320) / 2) + 200)), (float) 64, (float) 64), homeicon)) {
+							if (UnityEngine.GUI.Button(new UnityEngine.Rect((((genislik - 320) / 2) + 180), (((yukseklik - 320) / 2) + 200), 64, 64), homeicon)) {
 								UnityEngine.Application.LoadLevel("Menu");
 							}
 						}
@@ -541,22 +541,22 @@ public class hareket : UnityEngine.MonoBehaviour {
 			if (suredoldumu != true && pausemi != true && kaza != true) {
 				if (cubuk1onay && cubuk2onay) {
 				} else {
-					UnityEngine.GUI.Label(new UnityEngine.Rect((float) 0, (float) 0, (float) (yukseklik / 12), (float) (yukseklik / 12)), saatTexture);
-					UnityEngine.GUI.Label(new UnityEngine.Rect((float) ((yukseklik / 12) + 10), (float) 0, (float) (yukseklik / 8), (float) (yukseklik / 12)), System.Convert.ToString((object) sayigeri));
-					UnityEngine.GUI.Label(new UnityEngine.Rect((float) 0, (float) (yukseklik / 12), (float) (yukseklik / 12), (float) (yukseklik / 12)), kalpTexture);
-					UnityEngine.GUI.Label(new UnityEngine.Rect((float) ((yukseklik / 12) + 10), (float) (yukseklik / 12), (float) (yukseklik / 12), (float) (yukseklik / 12)), System.Convert.ToString((object) kalpObject.transform.localScale.x));
-					UnityEngine.GUI.Label(new UnityEngine.Rect((float) 0, (float) (yukseklik / 6), (float) (yukseklik / 12), (float) (yukseklik / 12)), coinTexture);
-					UnityEngine.GUI.Label(new UnityEngine.Rect((float) ((yukseklik / 12) + 10), (float) (yukseklik / 6), (float) (yukseklik / 8), (float) (yukseklik / 12)), System.Convert.ToString((object) altinObject.transform.localScale.x));
-					UnityEngine.GUI.Button(new UnityEngine.Rect((float) ((genislik * 6) / 7), (float) ((yukseklik * 3) / 4), (float) (genislik / 7), (float) (yukseklik / 4)), gazTexture);
-					UnityEngine.GUI.Button(new UnityEngine.Rect((float) ((genislik * 6) / 7), (float) (yukseklik / 4), (float) (genislik / 7), (float) (yukseklik / 4)), hangivitesTexture);
-					UnityEngine.GUI.Button(new UnityEngine.Rect((float) ((genislik * 9) / 14), (float) ((yukseklik * 3) / 4), (float) (genislik / 6), (float) (yukseklik / 4)), frenTexture);
-					UnityEngine.GUI.Button(new UnityEngine.Rect((float) ((genislik * 6) / 7), (float) (yukseklik / 4), (float) (genislik / 7), (float) (yukseklik / 4)), hangivitesTexture);
-					UnityEngine.GUIUtility.RotateAroundPivot((float) direksiyonaci, new UnityEngine.Vector2((float) (yukseklik / 4), (float) (UnityEngine.Screen.height - (yukseklik / 4))));
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float) 0, (float) (yukseklik / 2), (float) (yukseklik / 2), (float) (yukseklik / 2)), direksiyon, UnityEngine.ScaleMode.StretchToFill, true, (float) 0);
+					UnityEngine.GUI.Label(new UnityEngine.Rect(0, 0, yukseklik / 12, yukseklik / 12), saatTexture);
+					UnityEngine.GUI.Label(new UnityEngine.Rect((yukseklik / 12) + 10, 0, yukseklik / 8, yukseklik / 12), System.Convert.ToString(sayigeri));
+					UnityEngine.GUI.Label(new UnityEngine.Rect(0, yukseklik / 12, yukseklik / 12, yukseklik / 12), kalpTexture);
+					UnityEngine.GUI.Label(new UnityEngine.Rect((yukseklik / 12) + 10, yukseklik / 12, yukseklik / 12, yukseklik / 12), System.Convert.ToString(kalpObject.transform.localScale.x));
+					UnityEngine.GUI.Label(new UnityEngine.Rect(0, yukseklik / 6, yukseklik / 12, yukseklik / 12), coinTexture);
+					UnityEngine.GUI.Label(new UnityEngine.Rect((yukseklik / 12) + 10, yukseklik / 6, yukseklik / 8, yukseklik / 12), System.Convert.ToString(altinObject.transform.localScale.x));
+					UnityEngine.GUI.Button(new UnityEngine.Rect((genislik * 6) / 7, (yukseklik * 3) / 4, genislik / 7, yukseklik / 4), gazTexture);
+					UnityEngine.GUI.Button(new UnityEngine.Rect((genislik * 6) / 7, yukseklik / 4, genislik / 7, yukseklik / 4), hangivitesTexture);
+					UnityEngine.GUI.Button(new UnityEngine.Rect((genislik * 9) / 14, (yukseklik * 3) / 4, genislik / 6, yukseklik / 4), frenTexture);
+					UnityEngine.GUI.Button(new UnityEngine.Rect((genislik * 6) / 7, yukseklik / 4, genislik / 7, yukseklik / 4), hangivitesTexture);
+					UnityEngine.GUIUtility.RotateAroundPivot((float) direksiyonaci, new UnityEngine.Vector2(yukseklik / 4, UnityEngine.Screen.height - (yukseklik / 4)));
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, yukseklik / 2, yukseklik / 2, yukseklik / 2), direksiyon, UnityEngine.ScaleMode.StretchToFill, true, 0);
 				}
 			}
 		} else {
-			audio.volume = ((float) 0);
+			audio.volume = 0;
 		}
 	}
 	public void p1onay() {
@@ -574,7 +574,7 @@ public class hareket : UnityEngine.MonoBehaviour {
 	public void gerisayim() {
 		sayigeri--;
 		if (sayigeri > 0) {
-			countdown.text = System.Convert.ToString((object) sayigeri);
+			countdown.text = System.Convert.ToString(sayigeri);
 		} else {
 			if (sayigeri >= 0) {
 				suredoldumu = true;
@@ -611,7 +611,7 @@ public class hareket : UnityEngine.MonoBehaviour {
 	}
 	public void reklamgoster() {
 		if (reklambikere == 0) {
-			if (System.Convert.ToInt32(PreviewLabs.PlayerPrefs.GetInt("reklam")) == 0) {
+			if (PreviewLabs.PlayerPrefs.GetInt("reklam") == 0) {
 				AdmobAd.Instance().ShowInterstitialAd();
 				PreviewLabs.PlayerPrefs.SetInt("reklam", 1);
 				PreviewLabs.PlayerPrefs.Flush();
