@@ -173,18 +173,18 @@ public class hareketotobus1 : MonoBehaviour
 
 	public virtual void Start()
 	{
-		((Component)this).rigidbody.centerOfMass = ((Component)this).rigidbody.centerOfMass + new Vector3((float)0, (float)-1, (float)0);
+		rigidbody.centerOfMass = rigidbody.centerOfMass + new Vector3(0, -1, 0);
 		hangivitesTexture = vites1;
-		((MonoBehaviour)this).InvokeRepeating("gerisayim", (float)1, (float)1);
+		InvokeRepeating("gerisayim", 1, 1);
 		sayigeri = int.Parse(countdown.text.ToString());
 		ilksayi = int.Parse(countdown.text.ToString());
 	}
 
 	public virtual void Awake()
 	{
-		UnityEngine.Object.Instantiate((UnityEngine.Object)oyunalani, new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+		UnityEngine.Object.Instantiate(oyunalani, new Vector3(0, 0, 0), Quaternion.identity);
 		countdown = GameObject.FindWithTag("Finish").GetComponent(typeof(GUIText)) as GUIText;
-		Time.timeScale = (float)1;
+		Time.timeScale = 1;
 	}
 
 	public virtual void FixedUpdate()
@@ -213,24 +213,24 @@ public class hareketotobus1 : MonoBehaviour
 		{
 			kaza = true;
 		}
-		if (((Component)this).transform.localScale.z == 1.0002f)
+		if (transform.localScale.z == 1.0002f)
 		{
 			if (!suredoldumu && !pausemi && !kaza)
 			{
 				if (!cubuk1onay || !cubuk2onay)
 				{
 					Vector3 position = kure.transform.position;
-					position.x = ((Component)this).transform.position.x;
+					position.x = transform.position.x;
 					kure.transform.position = position;
 					position = kure.transform.position;
-					position.y = ((Component)this).transform.position.y - 2.401474f;
+					position.y = transform.position.y - 2.401474f;
 					kure.transform.position = position;
 					position = kure.transform.position;
-					position.z = ((Component)this).transform.position.z - 2.86278f;
+					position.z = transform.position.z - 2.86278f;
 					kure.transform.position = position;
 					EngineRPM = (FrontLeftWheel.rpm + FrontRightWheel.rpm) / 2f * 4f;
-					((Component)this).audio.volume = 0.2f;
-					((Component)this).audio.pitch = Mathf.Abs(EngineRPM / MaxEngineRPM) * 2f + 1f;
+					audio.volume = 0.2f;
+					audio.pitch = Mathf.Abs(EngineRPM / MaxEngineRPM) * 2f + 1f;
 					if (EngineRPM <= 50f)
 					{
 						gerisesisayi = 0;
@@ -331,8 +331,8 @@ public class hareketotobus1 : MonoBehaviour
 								{
 									frendugme = true;
 									frenparmak = touch.fingerId;
-									((Component)((GameObject)solstop).GetComponent(typeof(Light))).light.intensity = 5f;
-									((Component)((GameObject)sagstop).GetComponent(typeof(Light))).light.intensity = 5f;
+									solstop.GetComponent(typeof(Light)).light.intensity = 5f;
+									sagstop.GetComponent(typeof(Light)).light.intensity = 5f;
 								}
 								if (touch.position.x > Screen.width * 6 / 7 && touch.position.x < Screen.width && touch.position.y < Screen.height / 4)
 								{
@@ -475,8 +475,8 @@ public class hareketotobus1 : MonoBehaviour
 								{
 									frendugme = false;
 									FrontRightWheel.brakeTorque = 0f;
-									((Component)((GameObject)solstop).GetComponent(typeof(Light))).light.intensity = (float)1;
-									((Component)((GameObject)sagstop).GetComponent(typeof(Light))).light.intensity = (float)1;
+									solstop.GetComponent(typeof(Light)).light.intensity = 1;
+									sagstop.GetComponent(typeof(Light)).light.intensity = 1;
 									FrontLeftWheel.brakeTorque = 0f;
 								}
 								if (touch.fingerId == gazparmak)
@@ -497,13 +497,13 @@ public class hareketotobus1 : MonoBehaviour
 		}
 		else
 		{
-			((Component)this).audio.volume = (float)0;
+			audio.volume = 0;
 		}
 	}
 
 	public virtual void OnGUI()
 	{
-		if (((Component)this).transform.localScale.z == 1.0002f)
+		if (transform.localScale.z == 1.0002f)
 		{
 			int width = Screen.width;
 			int height = Screen.height;
@@ -537,10 +537,10 @@ public class hareketotobus1 : MonoBehaviour
 					}
 					else
 					{
-						PreviewLabs.PlayerPrefs.SetInt("altin", (int)(altinObject.transform.localScale.x * 30f + kalpObject.transform.localScale.x * 20f + (float)(bitissure * 10)));
+						PreviewLabs.PlayerPrefs.SetInt("altin", (int)(altinObject.transform.localScale.x * 30f + kalpObject.transform.localScale.x * 20f + bitissure * 10));
 						PreviewLabs.PlayerPrefs.Flush();
 					}
-					((MonoBehaviour)this).InvokeRepeating("bitissayisifonk", (float)0, 0.01f);
+					InvokeRepeating("bitissayisifonk", 0, 0.01f);
 					coinsesiobject.audio.Play();
 					bikerebitis = 1;
 				}
@@ -676,7 +676,7 @@ public class hareketotobus1 : MonoBehaviour
 
 	public virtual void OnCollisionEnter(Collision col)
 	{
-		MonoBehaviour.print((object)col.transform.name.ToString());
+		MonoBehaviour.print(col.transform.name.ToString());
 		if (!col.transform.name.Equals("oyunalani(Clone)") && !col.transform.name.Equals("parkalanibmw") && !col.transform.name.Equals("isaret") && !col.transform.name.Equals("tas") && !col.transform.name.Equals("parkalanix6"))
 		{
 			Vector3 localScale = kalpObject.transform.localScale;
