@@ -98,7 +98,7 @@ public class arackontrol : MonoBehaviour
 		GUI.skin = MenuSkin;
 		if (kactane != 1)
 		{
-			GUI.Button(new Rect((float)(width * 6 / 7), (float)(height / 30), (float)(width / 8), (float)(width / 8)), change);
+			GUI.Button(new Rect(width * 6 / 7, height / 30, width / 8, width / 8), change);
 		}
 	}
 }

@@ -431,7 +431,7 @@ public class harekettir : MonoBehaviour
 						int width = Screen.width, height = Screen.height;
 						GUI.skin = MenuSkin;
 						if (parkedilenarac.transform.localScale.z == 0) {
-								GUI.Box (new Rect ((int)(width - 320) / 2, (int)(height - 320) / 2, 320, 320), string.Empty);
+								GUI.Box (new Rect ((width - 320) / 2, (height - 320) / 2, 320, 320), string.Empty);
 				
 								if (bikerebitis == 0) {
 										bitissure = sayigeri;
@@ -491,30 +491,30 @@ public class harekettir : MonoBehaviour
 										bikerebitis = 1;
 								}
 			 
-								GUI.Label (new Rect ((int)(width - 320) / 2 + 16, (int)(height - 320) / 2 + 16, 30, 30), saatTexture);
+								GUI.Label (new Rect ((width - 320) / 2 + 16, (height - 320) / 2 + 16, 30, 30), saatTexture);
 				
-								GUI.Label (new Rect ((int)(width - 320) / 2 + 62, (int)(height - 320) / 2 + 16, 200, (int)height / 12), " " + bitissure.ToString () + " X 10 = " + (bitissure * 10).ToString () + " coins");
+								GUI.Label (new Rect ((width - 320) / 2 + 62, (height - 320) / 2 + 16, 200, height / 12), " " + bitissure.ToString () + " X 10 = " + (bitissure * 10).ToString () + " coins");
 				
-								GUI.Label (new Rect ((int)(width - 320) / 2 + 16, (int)(height - 320) / 2 + 62, 30, 30), kalpTexture);
-								GUI.Label (new Rect ((int)(width - 320) / 2 + 62, (int)(height - 320) / 2 + 62, 200, (int)height / 12), " " + kalpObject.transform.localScale.x.ToString () + " X 20 = " + (kalpObject.transform.localScale.x * 20).ToString () + " coins");
+								GUI.Label (new Rect ((width - 320) / 2 + 16, (height - 320) / 2 + 62, 30, 30), kalpTexture);
+								GUI.Label (new Rect ((width - 320) / 2 + 62, (height - 320) / 2 + 62, 200, height / 12), " " + kalpObject.transform.localScale.x.ToString () + " X 20 = " + (kalpObject.transform.localScale.x * 20).ToString () + " coins");
 				
-								GUI.Label (new Rect ((int)(width - 320) / 2 + 16, (int)(height - 320) / 2 + 108, 30, 30), coinTexture);
-								GUI.Label (new Rect ((int)(width - 320) / 2 + 62, (int)(height - 320) / 2 + 108, 200, (int)height / 12), " " + altinObject.transform.localScale.x.ToString () + " X 30 = " + (altinObject.transform.localScale.x * 30).ToString () + " coins");
+								GUI.Label (new Rect ((width - 320) / 2 + 16, (height - 320) / 2 + 108, 30, 30), coinTexture);
+								GUI.Label (new Rect ((width - 320) / 2 + 62, (height - 320) / 2 + 108, 200, height / 12), " " + altinObject.transform.localScale.x.ToString () + " X 30 = " + (altinObject.transform.localScale.x * 30).ToString () + " coins");
 				
-								GUI.Label (new Rect ((int)(width - 320) / 2 + 62, (int)(height - 320) / 2 + 154, 200, (int)height / 12), "         TOTAL = " + bitissayisi.ToString () + " coins");
+								GUI.Label (new Rect ((width - 320) / 2 + 62, (height - 320) / 2 + 154, 200, height / 12), "         TOTAL = " + bitissayisi.ToString () + " coins");
 				
 								if (bitissayisitamam == true) {
 
-										if (GUI.Button (new Rect ((int)(width - 320) / 2 + 32, (int)(height - 320) / 2 + 200, 64, 64), nexticon)) {
+										if (GUI.Button (new Rect ((width - 320) / 2 + 32, (height - 320) / 2 + 200, 64, 64), nexticon)) {
 												reklamgoster ();
 												Application.LoadLevel ((int.Parse (Application.loadedLevelName.ToString ()) + 1).ToString ());
 										}
-										if (GUI.Button (new Rect ((int)(width - 320) / 2 + 128, (int)(height - 320) / 2 + 200, 64, 64), restarticon)) {
+										if (GUI.Button (new Rect ((width - 320) / 2 + 128, (height - 320) / 2 + 200, 64, 64), restarticon)) {
 												reklamgoster ();
 												Application.LoadLevel (Application.loadedLevelName.ToString ());
 												pausemi = false;
 										}
-										if (GUI.Button (new Rect ((int)(width - 320) / 2 + 224, (int)(height - 320) / 2 + 200, 64, 64), homeicon)) {
+										if (GUI.Button (new Rect ((width - 320) / 2 + 224, (height - 320) / 2 + 200, 64, 64), homeicon)) {
 												reklamgoster ();
 												Application.LoadLevel ("Menu");
 												Time.timeScale = 1;
@@ -523,32 +523,32 @@ public class harekettir : MonoBehaviour
 								}
 						} else if (kaza == true) {
 				
-								GUI.Box (new Rect ((int)(width - 320) / 2, (int)(height - 320) / 2, 320, 320), string.Empty);
-								GUI.Label (new Rect ((int)(width - 320) / 2 + 80, (int)(height - 320) / 2 + 60, (int)width / 2, (int)height / 8), "CRASHED");
-								if (GUI.Button (new Rect ((int)(width - 320) / 2 + 45, (int)(height - 320) / 2 + 200, 64, 64), restarticon)) {
+								GUI.Box (new Rect ((width - 320) / 2, (height - 320) / 2, 320, 320), string.Empty);
+								GUI.Label (new Rect ((width - 320) / 2 + 80, (height - 320) / 2 + 60, width / 2, height / 8), "CRASHED");
+								if (GUI.Button (new Rect ((width - 320) / 2 + 45, (height - 320) / 2 + 200, 64, 64), restarticon)) {
 										reklamgoster ();
 										Application.LoadLevel (Application.loadedLevelName.ToString ());
 								}
-								if (GUI.Button (new Rect ((int)(width - 320) / 2 + 180, (int)(height - 320) / 2 + 200, 64, 64), homeicon)) {
+								if (GUI.Button (new Rect ((width - 320) / 2 + 180, (height - 320) / 2 + 200, 64, 64), homeicon)) {
 										reklamgoster ();
 										Application.LoadLevel ("Menu");
 								}
 						} else if (pausemi == true) {
 								Time.timeScale = 0;
 				
-								GUI.Box (new Rect ((int)(width - 320) / 2, (int)(height - 320) / 2, 320, 320), string.Empty);
-								GUI.Label (new Rect ((int)(width - 320) / 2 + 80, (int)(height - 320) / 2 + 60, (int)width / 2, (int)height / 8), "PAUSE");
-								if (GUI.Button (new Rect ((int)(width - 320) / 2 + 32, (int)(height - 320) / 2 + 200, 64, 64), playicon)) {
+								GUI.Box (new Rect ((width - 320) / 2, (height - 320) / 2, 320, 320), string.Empty);
+								GUI.Label (new Rect ((width - 320) / 2 + 80, (height - 320) / 2 + 60, width / 2, height / 8), "PAUSE");
+								if (GUI.Button (new Rect ((width - 320) / 2 + 32, (height - 320) / 2 + 200, 64, 64), playicon)) {
 										reklamgoster ();
 										Time.timeScale = 1;
 										pausemi = false;
 								}
-								if (GUI.Button (new Rect ((int)(width - 320) / 2 + 128, (int)(height - 320) / 2 + 200, 64, 64), restarticon)) {
+								if (GUI.Button (new Rect ((width - 320) / 2 + 128, (height - 320) / 2 + 200, 64, 64), restarticon)) {
 										reklamgoster ();
 										Application.LoadLevel (Application.loadedLevelName.ToString ());
 										pausemi = false;
 								}
-								if (GUI.Button (new Rect ((int)(width - 320) / 2 + 224, (int)(height - 320) / 2 + 200, 64, 64), homeicon)) {
+								if (GUI.Button (new Rect ((width - 320) / 2 + 224, (height - 320) / 2 + 200, 64, 64), homeicon)) {
 										reklamgoster ();
 										Application.LoadLevel ("Menu");
 										Time.timeScale = 1;
@@ -556,13 +556,13 @@ public class harekettir : MonoBehaviour
 								}
 						} else if (suredoldumu == true) {
 				
-								GUI.Box (new Rect ((int)(width - 320) / 2, (int)(height - 320) / 2, 320, 320), string.Empty);
-								GUI.Label (new Rect ((int)(width - 320) / 2 + 80, (int)(height - 320) / 2 + 60, (int)width / 2, (int)height / 8), "Time is Over");
-								if (GUI.Button (new Rect ((int)(width - 320) / 2 + 45, (int)(height - 320) / 2 + 200, 64, 64), restarticon)) {
+								GUI.Box (new Rect ((width - 320) / 2, (height - 320) / 2, 320, 320), string.Empty);
+								GUI.Label (new Rect ((width - 320) / 2 + 80, (height - 320) / 2 + 60, width / 2, height / 8), "Time is Over");
+								if (GUI.Button (new Rect ((width - 320) / 2 + 45, (height - 320) / 2 + 200, 64, 64), restarticon)) {
 										reklamgoster ();
 										Application.LoadLevel (Application.loadedLevelName.ToString ());
 								}
-								if (GUI.Button (new Rect ((int)(width - 320) / 2 + 180, (int)(height - 320) / 2 + 200, 64, 64), homeicon)) {
+								if (GUI.Button (new Rect ((width - 320) / 2 + 180, (height - 320) / 2 + 200, 64, 64), homeicon)) {
 										reklamgoster ();
 										Application.LoadLevel ("Menu");
 								}
@@ -570,20 +570,20 @@ public class harekettir : MonoBehaviour
 						if (!suredoldumu && !pausemi && !kaza) {
 								if (!cubuk1onay || !cubuk2onay) {
 										GUI.Label (new Rect (0, 0, height / 12, height / 12), saatTexture);
-										GUI.Label (new Rect ((int)(height / 12 + 10), 0, height / 8, height / 12), sayigeri.ToString ());
+										GUI.Label (new Rect (height / 12 + 10, 0, height / 8, height / 12), sayigeri.ToString ());
 					
 										GUI.Label (new Rect (0, height / 12, height / 12, height / 12), kalpTexture);
-										GUI.Label (new Rect ((int)(height / 12 + 10), height / 12, height / 12, height / 12), kalpObject.transform.localScale.x.ToString ());
+										GUI.Label (new Rect (height / 12 + 10, height / 12, height / 12, height / 12), kalpObject.transform.localScale.x.ToString ());
 					
 										GUI.Label (new Rect (0, height / 6, height / 12, height / 12), coinTexture);
-										GUI.Label (new Rect ((int)(height / 12 + 10), height / 6, height / 8, height / 12), altinObject.transform.localScale.x.ToString ());
+										GUI.Label (new Rect (height / 12 + 10, height / 6, height / 8, height / 12), altinObject.transform.localScale.x.ToString ());
 										
 
 										
-										GUI.Button (new Rect ((int)(width * 6 / 7), height * 3 / 4, width / 7, height / 4), gazTexture);
-										GUI.Button (new Rect ((int)(width * 6 / 7), (int)height / 4, width / 7, height / 4), hangivitesTexture);
-										GUI.Button (new Rect ((int)(width * 9 / 14), height * 3 / 4, (int)width / 6, (int)height / 4), frenTexture);
-										GUI.Button (new Rect ((int)(width * 6 / 7), (int)height / 4, width / 7, height / 4), hangivitesTexture);
+										GUI.Button (new Rect (width * 6 / 7, height * 3 / 4, width / 7, height / 4), gazTexture);
+										GUI.Button (new Rect (width * 6 / 7, height / 4, width / 7, height / 4), hangivitesTexture);
+										GUI.Button (new Rect (width * 9 / 14, height * 3 / 4, width / 6, height / 4), frenTexture);
+										GUI.Button (new Rect (width * 6 / 7, height / 4, width / 7, height / 4), hangivitesTexture);
 										
 										GUIUtility.RotateAroundPivot ((float)direksiyonaci, new Vector2 (height / 4, height - height / 4));
 										GUI.DrawTexture (new Rect (0, height / 2, height / 2, height / 2), direksiyon, ScaleMode.StretchToFill, true, 0.0f);
