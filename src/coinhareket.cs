@@ -34,9 +34,8 @@ public class coinhareket : MonoBehaviour
 		{
 			degdimi = true;
 			audio.Play();
-			float num = altinObject.transform.localScale.x + 1f;
 			Vector3 localScale = altinObject.transform.localScale;
-			localScale.x = num;
+			localScale.x = altinObject.transform.localScale.x + 1f;
 			altinObject.transform.localScale = localScale;
 		}
 	}

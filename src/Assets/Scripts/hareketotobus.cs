@@ -186,11 +186,9 @@ public class hareketotobus : MonoBehaviour
 
             if (bikerebitis2 == 0)
         {
-            float scaleZ;
             Vector3 _localScale = parkedilenarac.transform.localScale;
-            _localScale.z = scaleZ=(parkedilenarac.transform.localScale.z - 1);
-            Vector3 _Vector3;
-            parkedilenarac.transform.localScale = _Vector3=_localScale;
+            _localScale.z = parkedilenarac.transform.localScale.z - 1;
+            parkedilenarac.transform.localScale = _localScale;
             bikerebitis2 = 1;
         }
 
@@ -207,23 +205,17 @@ public class hareketotobus : MonoBehaviour
 if (cubuk1onay==false||cubuk2onay==false)
 
 {
-            float posX;
             Vector3 _position = kure.transform.position;
-            _position.x = posX=transform.position.x;
-            Vector3 _Vector31;
-            kure.transform.position = _Vector31=_position;
+            _position.x = transform.position.x;
+            kure.transform.position = _position;
 
-            float posY;
             Vector3 _position1 = kure.transform.position;
-            _position1.y = posY=transform.position.y - 2.401474f;
-            Vector3 _Vector32;
-            kure.transform.position = _Vector32=_position1;
+            _position1.y = transform.position.y - 2.401474f;
+            kure.transform.position = _position1;
 
-            float posZ;
             Vector3 _position2 = kure.transform.position;
-            _position2.z = posZ=transform.position.z -2.86278f;
-            Vector3 _Vector33;
-            kure.transform.position = _Vector33=_position2;
+            _position2.z = transform.position.z -2.86278f;
+            kure.transform.position = _position2;
 
             EngineRPM = (FrontLeftWheel.rpm + FrontRightWheel.rpm)/2 * 4;
             audio.volume = 0.5f;
@@ -392,20 +384,16 @@ if (cubuk1onay==false||cubuk2onay==false)
 
                             kameride = kamerailkx + (((touch.position.x - kamerailkdokunmax) / Screen.width) * 400);
 
-                            float angleY;
                             Vector3 _localEulerAngles = kamerakuresi.transform.localEulerAngles;
-                            _localEulerAngles.y = angleY=(float)kameride;
-                            Vector3 _Vector34;
-                            kamerakuresi.transform.localEulerAngles = _Vector34=_localEulerAngles;
+                            _localEulerAngles.y = (float)kameride;
+                            kamerakuresi.transform.localEulerAngles = _localEulerAngles;
 
                         
                         
                             Vector3 _euler = new Vector3(Mathf.Clamp((int)(kamerailky - (((touch.position.y - kamerailkdokunmay) / Screen.height) * 400)), 10, 70), sphere.transform.rotation.eulerAngles.y, sphere.transform.rotation.eulerAngles.z);
-                            Vector3 _eulerAngles;
-                            Quaternion _Quaternion1 = sphere.transform.rotation;
-                            _Quaternion1.eulerAngles = _eulerAngles=_euler;
-                            Quaternion _Quaternion2;
-                            sphere.transform.rotation = _Quaternion2=_Quaternion1;
+                            Quaternion _rotation = sphere.transform.rotation;
+                            _rotation.eulerAngles = _euler;
+                            sphere.transform.rotation = _rotation;
 
                         }
 
@@ -879,11 +867,9 @@ GUI.DrawTexture(new Rect(0, ekranheigth / 2, ekranheigth / 2, ekranheigth / 2), 
         print(col.transform.name.ToString());
         if (!col.transform.name.Equals("oyunalani(Clone)") && !col.transform.name.Equals("parkalanibmw") && !col.transform.name.Equals("isaret") && !col.transform.name.Equals("tas") && !col.transform.name.Equals("parkalanix6"))
         {
-            float kalpX;
             Vector3 _kalpScale = kalpObject.transform.localScale;
-            _kalpScale.x = kalpX = (kalpObject.transform.localScale.x - 1);
-            Vector3 _Vector35;
-            kalpObject.transform.localScale = _Vector35 = _kalpScale;
+            _kalpScale.x = kalpObject.transform.localScale.x - 1;
+            kalpObject.transform.localScale = _kalpScale;
         }
     }
 
