@@ -17,14 +17,14 @@ public class WheelAlignmentscript : MonoBehaviour
 	public virtual void Update()
 	{
 		RaycastHit raycastHit = default(RaycastHit);
-		Vector3 vector = CorrespondingCollider.transform.TransformPoint(CorrespondingCollider.center);
-		if (Physics.Raycast(vector, -CorrespondingCollider.transform.up, out raycastHit, CorrespondingCollider.suspensionDistance + CorrespondingCollider.radius))
+		Vector3 colliderCenter = CorrespondingCollider.transform.TransformPoint(CorrespondingCollider.center);
+		if (Physics.Raycast(colliderCenter, -CorrespondingCollider.transform.up, out raycastHit, CorrespondingCollider.suspensionDistance + CorrespondingCollider.radius))
 		{
 			transform.position = raycastHit.point + CorrespondingCollider.transform.up * CorrespondingCollider.radius;
 		}
 		else
 		{
-			transform.position = vector - CorrespondingCollider.transform.up * CorrespondingCollider.suspensionDistance;
+			transform.position = colliderCenter - CorrespondingCollider.transform.up * CorrespondingCollider.suspensionDistance;
 		}
 		transform.rotation = CorrespondingCollider.transform.rotation * Quaternion.Euler(RotationValue, CorrespondingCollider.steerAngle, 0f);
 		RotationValue += CorrespondingCollider.rpm * 6f * Time.deltaTime;

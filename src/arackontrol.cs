@@ -32,15 +32,15 @@ public class arackontrol : MonoBehaviour
 
 	public virtual void Start()
 	{
-		int num = 0;
-		while (num < 6)
+		int i = 0;
+		while (i < 6)
 		{
-			if (ilk == 0 && araclar[num] == null)
+			if (ilk == 0 && araclar[i] == null)
 			{
-				kactane = num;
+				kactane = i;
 				ilk = 1;
 			}
-			num++;
+			i++;
 		}
 	}
 
@@ -48,10 +48,10 @@ public class arackontrol : MonoBehaviour
 	{
 		if (Input.touchCount != 0)
 		{
-			int num = 0;
-			while (num < Input.touchCount)
+			int i = 0;
+			while (i < Input.touchCount)
 			{
-				Touch touch = Input.touches[num];
+				Touch touch = Input.touches[i];
 				if (touch.phase == TouchPhase.Began && (touch.position.x > Screen.width * 6 / 7 && touch.position.x < Screen.width * 55 / 56 && touch.position.y < Screen.height * 29 / 30 && touch.position.y > Screen.height * 116 / 120 - Screen.width * 15 / 120))
 				{
 					if (kactane != 1)
@@ -86,7 +86,7 @@ public class arackontrol : MonoBehaviour
 						}
 					}
 				}
-				num++;
+				i++;
 			}
 		}
 	}

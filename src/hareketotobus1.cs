@@ -301,9 +301,9 @@ public class hareketotobus1 : MonoBehaviour
 					}
 					if (Input.touchCount != 0)
 					{
-						for (int num6 = 0; num6 < Input.touchCount; num6++)
+						for (int i = 0; i < Input.touchCount; i++)
 						{
-							Touch touch = Input.touches[num6];
+							Touch touch = Input.touches[i];
 							if (touch.phase == TouchPhase.Began)
 							{
 								if (touch.position.x > Screen.width * 6 / 7 && touch.position.x < Screen.width && touch.position.y > Screen.height / 2 && touch.position.y < Screen.height * 3 / 4)
@@ -356,13 +356,13 @@ public class hareketotobus1 : MonoBehaviour
 							{
 								if (kamerailkdokunmami && !((touch.position.x > Screen.width * 6 / 7 && touch.position.x < Screen.width && touch.position.y > Screen.height / 2 && touch.position.y < Screen.height * 3 / 4) || (touch.position.x > 0f && touch.position.y < Screen.height / 2 && touch.position.x < Screen.height / 2 && touch.position.y > 0f) || (touch.position.x < Screen.width * 34 / 42 && touch.position.x > Screen.width * 27 / 42 && touch.position.y < Screen.height / 4) || (touch.position.x > Screen.width * 6 / 7 && touch.position.x < Screen.width && touch.position.y < Screen.height / 4)))
 								{
-									double num7 = kamerailkx + (touch.position.x - kamerailkdokunmax) / Screen.width * 400f;
+									double yenikamerax = kamerailkx + (touch.position.x - kamerailkdokunmax) / Screen.width * 400f;
 									Vector3 localEulerAngles = kamerakuresi.transform.localEulerAngles;
-									localEulerAngles.y = (float)num7;
+									localEulerAngles.y = (float)yenikamerax;
 									kamerakuresi.transform.localEulerAngles = localEulerAngles;
-									Vector3 val6 = new Vector3(Mathf.Clamp((int)(kamerailky - (touch.position.y - kamerailkdokunmay) / Screen.height * 400f), 10, 70), sphere.transform.rotation.eulerAngles.y, sphere.transform.rotation.eulerAngles.z);
+									Vector3 kureaci = new Vector3(Mathf.Clamp((int)(kamerailky - (touch.position.y - kamerailkdokunmay) / Screen.height * 400f), 10, 70), sphere.transform.rotation.eulerAngles.y, sphere.transform.rotation.eulerAngles.z);
 									Quaternion rotation = sphere.transform.rotation;
-									rotation.eulerAngles = val6;
+									rotation.eulerAngles = kureaci;
 									sphere.transform.rotation = rotation;
 								}
 								if (touch.position.x > 0f && touch.position.y < Screen.height / 2 && touch.position.x < Screen.height / 4 && touch.position.y > Screen.height / 4)

@@ -295,10 +295,10 @@ public class harekettir : MonoBehaviour
 														}
 														if (touch.phase == TouchPhase.Moved) {
 																if (kamerailkdokunmami == true && !(touch.position.x > Screen.width * 6 / 7 && touch.position.x < Screen.width && touch.position.y > Screen.height / 2 && touch.position.y < Screen.height * 3 / 4) && !(touch.position.x > 0 && touch.position.y < Screen.height / 2 && touch.position.x < Screen.height / 2 && touch.position.y > 0) && !(touch.position.x < Screen.width * 34 / 42 && touch.position.x > Screen.width * 27 / 42 && touch.position.y < Screen.height / 4) && !(touch.position.x > Screen.width * 6 / 7 && touch.position.x < Screen.width && touch.position.y < Screen.height / 4)) {
-																		double lkx1 = (kamerailkx + (touch.position.x - kamerailkdokunmax) / Screen.width * 400);
+																		double yenikamerax = (kamerailkx + (touch.position.x - kamerailkdokunmax) / Screen.width * 400);
 																		
 																		Vector3 kureaci = kamerakuresi.transform.localEulerAngles;
-																		kureaci.y = (float)lkx1;
+																		kureaci.y = (float)yenikamerax;
 																		kamerakuresi.transform.localEulerAngles = kureaci;
 																		
 																		Vector3 sphereaci = new Vector3 (Mathf.Clamp ((int)(kamerailky - (touch.position.y - kamerailkdokunmay) / Screen.height * 400), 10, 70), sphere.transform.rotation.eulerAngles.y, sphere.transform.rotation.eulerAngles.z);

@@ -266,17 +266,17 @@ public class harekettir3 : MonoBehaviour {
 									    !((touch.position.x >Screen.width*6/7)&&(touch.position.x<Screen.width ) &&(touch.position.y<Screen.height/4))
 									    ) {
 										
-										double a = kamerailkx+((touch.position.x -kamerailkdokunmax)/ Screen.width *400);
+										double yenikamerax = kamerailkx+((touch.position.x -kamerailkdokunmax)/ Screen.width *400);
 										
-										Vector3 tem = kamerakuresi.transform.localEulerAngles;
-										tem.y = (float)a;
-										kamerakuresi.transform.localEulerAngles= tem;
+										Vector3 kameraaci = kamerakuresi.transform.localEulerAngles;
+										kameraaci.y = (float)yenikamerax;
+										kamerakuresi.transform.localEulerAngles= kameraaci;
 										
 										Vector3 rotation = new Vector3(Mathf.Clamp((int)(kamerailky-(touch.position.y -  kamerailkdokunmay)/ Screen.height *400),10,70), sphere.transform.rotation.eulerAngles.y, sphere.transform.rotation.eulerAngles.z);
-										Quaternion temp = sphere.transform.rotation;
-										temp.eulerAngles = rotation;
+										Quaternion kuredonus = sphere.transform.rotation;
+										kuredonus.eulerAngles = rotation;
 										
-										sphere.transform.rotation = temp;
+										sphere.transform.rotation = kuredonus;
 									}
 									
 								}

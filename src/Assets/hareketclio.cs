@@ -230,13 +230,13 @@ public class hareketclio : MonoBehaviour
 												if (touch.position.x <= Screen.width * 6/7 || touch.position.x >= Screen.width || touch.position.y >= Screen.height / 4)
 												{
 													double kamerayeniy = kamerailkx + ((touch.position.x - kamerailkdokunmax) / Screen.width) * 400;
-													Vector3 nekg = kamerakuresi.transform.localEulerAngles;
-													nekg.y = (float)kamerayeniy;
-													kamerakuresi.transform.localEulerAngles = nekg;
-													Vector3 givr = new Vector3(Mathf.Clamp((int)(kamerailky - ((touch.position.y - kamerailkdokunmay) / Screen.height) * 400), 10, 70), sphere.transform.rotation.eulerAngles.y, sphere.transform.rotation.eulerAngles.z);
-													Quaternion ai = sphere.transform.rotation;
-													ai.eulerAngles = givr;
-													sphere.transform.rotation = ai;
+													Vector3 kameraaci = kamerakuresi.transform.localEulerAngles;
+													kameraaci.y = (float)kamerayeniy;
+													kamerakuresi.transform.localEulerAngles = kameraaci;
+													Vector3 kureaci = new Vector3(Mathf.Clamp((int)(kamerailky - ((touch.position.y - kamerailkdokunmay) / Screen.height) * 400), 10, 70), sphere.transform.rotation.eulerAngles.y, sphere.transform.rotation.eulerAngles.z);
+													Quaternion kuredonus = sphere.transform.rotation;
+													kuredonus.eulerAngles = kureaci;
+													sphere.transform.rotation = kuredonus;
 												}
 											}
 										}
