@@ -253,8 +253,8 @@ public class harekettir2 : MonoBehaviour
 												{
 													frendugme = true;
 													frenparmak = dokunmalar.fingerId;
-													(solstop.GetComponent(typeof(Light)) as Light).light.intensity = 5;
-													(sagstop.GetComponent(typeof(Light)) as Light).light.intensity = 5;
+													solstop.GetComponent(typeof(Light)).light.intensity = 5;
+													sagstop.GetComponent(typeof(Light)).light.intensity = 5;
 												}
 											}
 										}
@@ -435,8 +435,8 @@ public class harekettir2 : MonoBehaviour
 										{
 											frendugme = false;
 											FrontRightWheel.brakeTorque = 0;
-											(solstop.GetComponent(typeof(Light)) as Light).light.intensity = 1;
-											(sagstop.GetComponent(typeof(Light)) as Light).light.intensity = 1;
+											solstop.GetComponent(typeof(Light)).light.intensity = 1;
+											sagstop.GetComponent(typeof(Light)).light.intensity = 1;
 											FrontLeftWheel.brakeTorque = 0;
 										}
 										if (dokunmalar.fingerId == gazparmak)

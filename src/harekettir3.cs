@@ -223,8 +223,8 @@ public class harekettir3 : MonoBehaviour {
 										if (touch.position.y<Screen.height/4) {
 											frendugme = true;
 											frenparmak = touch.fingerId;
-											((Light)solstop.GetComponent (typeof(Light))).light.intensity = 5 ;
-											((Light)sagstop.GetComponent (typeof(Light))).light.intensity = 5 ;
+											solstop.GetComponent (typeof(Light)).light.intensity = 5 ;
+											sagstop.GetComponent (typeof(Light)).light.intensity = 5 ;
 										}
 									}
 								}
@@ -384,8 +384,8 @@ public class harekettir3 : MonoBehaviour {
 								if (touch.fingerId == frenparmak) {
 									frendugme = false;
 									FrontRightWheel.brakeTorque = 0 ;
-									((Light)solstop.GetComponent (typeof(Light))).light.intensity = 1 ;
-									((Light)sagstop.GetComponent (typeof(Light))).light.intensity = 1 ;
+									solstop.GetComponent (typeof(Light)).light.intensity = 1 ;
+									sagstop.GetComponent (typeof(Light)).light.intensity = 1 ;
 									
 									FrontLeftWheel.brakeTorque = 0 ;
 								}

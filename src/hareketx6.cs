@@ -233,8 +233,8 @@ public class hareketx6 : MonoBehaviour
                             {
                                 this.frendugme = true;
                                 frenparmak = touch.fingerId;
-                                (solstop.GetComponent(typeof(Light)) as Light).light.intensity = 5;
-                                (sagstop.GetComponent(typeof(Light)) as Light).light.intensity = 5;
+                                solstop.GetComponent(typeof(Light)).light.intensity = 5;
+                                sagstop.GetComponent(typeof(Light)).light.intensity = 5;
                             }
                             if (touch.position.x > Screen.width * 6 / 7 && touch.position.x < Screen.width && touch.position.y < Screen.height / 4)
                             {
@@ -355,8 +355,8 @@ public class hareketx6 : MonoBehaviour
                             {
                                 this.frendugme = false;
                                 this.FrontRightWheel.brakeTorque = 0;
-                                (solstop.GetComponent(typeof(Light)) as Light).light.intensity = 1;
-                                (sagstop.GetComponent(typeof(Light)) as Light).light.intensity = 1;
+                                solstop.GetComponent(typeof(Light)).light.intensity = 1;
+                                sagstop.GetComponent(typeof(Light)).light.intensity = 1;
                                 this.FrontLeftWheel.brakeTorque = 0;
                             }
                             if (touch.fingerId == gazparmak)

@@ -201,8 +201,8 @@ public class hareket : UnityEngine.MonoBehaviour {
 										} else {
 											frendugme = true;
 											frenparmak = parmak.fingerId;
-											((UnityEngine.Light) solstop.GetComponent(typeof(UnityEngine.Light))).light.intensity = 5;
-											((UnityEngine.Light) sagstop.GetComponent(typeof(UnityEngine.Light))).light.intensity = 5;
+											solstop.GetComponent(typeof(UnityEngine.Light)).light.intensity = 5;
+											sagstop.GetComponent(typeof(UnityEngine.Light)).light.intensity = 5;
 										}
 									}
 								}
@@ -381,8 +381,8 @@ public class hareket : UnityEngine.MonoBehaviour {
 								} else {
 									frendugme = false;
 									FrontRightWheel.brakeTorque = 0;
-									((UnityEngine.Light) solstop.GetComponent(typeof(UnityEngine.Light))).light.intensity = 1;
-									((UnityEngine.Light) sagstop.GetComponent(typeof(UnityEngine.Light))).light.intensity = 1;
+									solstop.GetComponent(typeof(UnityEngine.Light)).light.intensity = 1;
+									sagstop.GetComponent(typeof(UnityEngine.Light)).light.intensity = 1;
 									FrontLeftWheel.brakeTorque = 0;
 								}
 								if (parmak.fingerId != gazparmak) {
