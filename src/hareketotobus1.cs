@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using Boo.Lang.Runtime;
 
 [Serializable]
 public class hareketotobus1 : MonoBehaviour

@@ -1,4 +1,4 @@
-using System;using UnityEngine;
+using System;using System.Collections.Generic;using System.Linq;using Boo.Lang;using Boo.Lang.Runtime;using UnityEngine;
 [Serializable]
 public class harekettir2 : MonoBehaviour
 {
