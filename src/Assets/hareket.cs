@@ -542,11 +542,11 @@ public class hareket : UnityEngine.MonoBehaviour {
 				if (cubuk1onay && cubuk2onay) {
 				} else {
 					UnityEngine.GUI.Label(new UnityEngine.Rect(0, 0, yukseklik / 12, yukseklik / 12), saatTexture);
-					UnityEngine.GUI.Label(new UnityEngine.Rect((yukseklik / 12) + 10, 0, yukseklik / 8, yukseklik / 12), System.Convert.ToString(sayigeri));
+					UnityEngine.GUI.Label(new UnityEngine.Rect((yukseklik / 12) + 10, 0, yukseklik / 8, yukseklik / 12), sayigeri.ToString());
 					UnityEngine.GUI.Label(new UnityEngine.Rect(0, yukseklik / 12, yukseklik / 12, yukseklik / 12), kalpTexture);
-					UnityEngine.GUI.Label(new UnityEngine.Rect((yukseklik / 12) + 10, yukseklik / 12, yukseklik / 12, yukseklik / 12), System.Convert.ToString(kalpObject.transform.localScale.x));
+					UnityEngine.GUI.Label(new UnityEngine.Rect((yukseklik / 12) + 10, yukseklik / 12, yukseklik / 12, yukseklik / 12), kalpObject.transform.localScale.x.ToString());
 					UnityEngine.GUI.Label(new UnityEngine.Rect(0, yukseklik / 6, yukseklik / 12, yukseklik / 12), coinTexture);
-					UnityEngine.GUI.Label(new UnityEngine.Rect((yukseklik / 12) + 10, yukseklik / 6, yukseklik / 8, yukseklik / 12), System.Convert.ToString(altinObject.transform.localScale.x));
+					UnityEngine.GUI.Label(new UnityEngine.Rect((yukseklik / 12) + 10, yukseklik / 6, yukseklik / 8, yukseklik / 12), altinObject.transform.localScale.x.ToString());
 					UnityEngine.GUI.Button(new UnityEngine.Rect((genislik * 6) / 7, (yukseklik * 3) / 4, genislik / 7, yukseklik / 4), gazTexture);
 					UnityEngine.GUI.Button(new UnityEngine.Rect((genislik * 6) / 7, yukseklik / 4, genislik / 7, yukseklik / 4), hangivitesTexture);
 					UnityEngine.GUI.Button(new UnityEngine.Rect((genislik * 9) / 14, (yukseklik * 3) / 4, genislik / 6, yukseklik / 4), frenTexture);
@@ -574,7 +574,7 @@ public class hareket : UnityEngine.MonoBehaviour {
 	public void gerisayim() {
 		sayigeri--;
 		if (sayigeri > 0) {
-			countdown.text = System.Convert.ToString(sayigeri);
+			countdown.text = sayigeri.ToString();
 		} else {
 			if (sayigeri >= 0) {
 				suredoldumu = true;
