@@ -32,6 +32,7 @@ public class arackontrol : MonoBehaviour
 
 	public virtual void Start()
 	{
+		kactane = 6;
 		int i = 0;
 		while (i < 6)
 		{
