@@ -133,7 +133,7 @@ static class Sahneler
         var bariyer = Nesne("bariyer", 8, 1, 15).AddComponent<sarisiyahhareket>();
         bariyer.cisim = Nesne("bariyermil", 6, 1, 15);
         bariyer.anacisim = Nesne("bariyerdirek", 6, 0.5f, 15);
-        bariyer.saniye = 20;
+        bariyer.saniye = 2;
         arackontrol kontrol = araclar.Length > 1 ? Nesne("arackontrol", 0, 0, 0).AddComponent<arackontrol>() : null;
         if (kontrol != null) Bagla(kontrol, ad => null);
         var hedefler = new List<string>();

@@ -15,7 +15,7 @@ private bool baslat=false;
    if(saniye==0)
    baslat=true;
    else
-   InvokeRepeating ( "say", 0, 0.1f ); 
+   InvokeRepeating ( "say", 1, 1 ); 
    
    }  
 	 
