@@ -495,6 +495,12 @@ public class hareketotobus1 : MonoBehaviour
 					}
 				}
 			}
+			else
+			{
+				audio.volume = 0;
+				FrontLeftWheel.motorTorque = 0f;
+				FrontRightWheel.motorTorque = 0f;
+			}
 		}
 		else
 		{

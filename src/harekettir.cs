@@ -419,6 +419,10 @@ public class harekettir : MonoBehaviour
 										
 										}
 								}
+						} else {
+								audio.volume = 0;
+								FrontLeftWheel.motorTorque = 0;
+								FrontRightWheel.motorTorque = 0;
 						}
 				} else {
 						audio.volume = 0;

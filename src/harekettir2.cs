@@ -126,6 +126,12 @@ public class harekettir2 : MonoBehaviour
 		}
 		if (transform.localScale.z == 1.0002f)
 		{
+			if (suredoldumu || pausemi || kaza)
+			{
+				audio.volume = 0;
+				FrontLeftWheel.motorTorque = 0;
+				FrontRightWheel.motorTorque = 0;
+			}
 			if (suredoldumu == false)
 			{
 				if (pausemi == false)

@@ -405,6 +405,10 @@ public class harekettir3 : MonoBehaviour {
 						}
 					}
 				}
+			} else {
+				audio.volume = 0 ;
+				FrontLeftWheel.motorTorque = 0 ;
+				FrontRightWheel.motorTorque = 0 ;
 			}
 		} else {
 			audio.volume = 0 ;

@@ -145,6 +145,12 @@ public class hareketx6 : MonoBehaviour
             kaza = true;
         if (transform.localScale.z == 1.0002f)
         {
+            if (suredoldumu || pausemi || kaza)
+            {
+                this.audio.volume = 0;
+                this.FrontLeftWheel.motorTorque = 0;
+                this.FrontRightWheel.motorTorque = 0;
+            }
             if (!suredoldumu && !pausemi && !kaza)
             if (this.cubuk1onay == false || this.cubuk2onay == false)
             {

@@ -399,6 +399,10 @@ public class hareket : UnityEngine.MonoBehaviour {
 						}
 					}
 				}
+			} else {
+				audio.volume = 0;
+				FrontLeftWheel.motorTorque = 0;
+				FrontRightWheel.motorTorque = 0;
 			}
 		} else {
 			audio.volume = 0;

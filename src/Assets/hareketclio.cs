@@ -371,6 +371,12 @@ public class hareketclio : MonoBehaviour
 					}
 				}
 			}
+			else
+			{
+				audio.volume = 0.0f;
+				FrontLeftWheel.motorTorque = 0;
+				FrontRightWheel.motorTorque = 0;
+			}
 		}
 		else
 		{

@@ -201,6 +201,12 @@ public class hareketotobus : MonoBehaviour
         if (transform.localScale.z == 1.0002f)
         {
 
+            if (suredoldumu||pausemi||kaza)
+            {
+                GetComponent<AudioSource>().volume=0.0f;
+                FrontLeftWheel.motorTorque = 0;
+                FrontRightWheel.motorTorque = 0;
+            }
             if (suredoldumu==false&&pausemi==false&&kaza==false)
 if (cubuk1onay==false||cubuk2onay==false)
 
